@@ -17,7 +17,7 @@ namespace CALTADEX.WindowsApp
     {     
         #region Private Members
 
-        BetfairAPI.Client betfairClient;
+        TL.BetfairAPI.Client betfairClient;
         private System.Collections.Generic.List<Form> openForms;
         private bool manualClose;
         private CALTADEX.WindowsApp.welvonor.service.WSWelvonor _WSWelvonor;
@@ -92,7 +92,7 @@ namespace CALTADEX.WindowsApp
             }
         }
 
-        public BetfairAPI.Client BetfairClient
+        public TL.BetfairAPI.Client BetfairClient
         {
             get
             {

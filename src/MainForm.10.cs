@@ -7,17 +7,9 @@ using System.Web;
 using System.Windows.Forms;
 using TL.BetfairAPI;
 using TL.BetfairAPI.TO;
-using TL.BetfairAPI.TO.Authentication;
 using CALTADEX.WindowsApp.Betfair;
-using CALTADEX.WindowsApp.DAO;
-using CALTADEX.WindowsApp.History;
 using CALTADEX.WindowsApp.Languages;
 using CALTADEX.WindowsApp.Properties;
-using CALTADEX.WindowsApp.Reports;
-using CALTADEX.WindowsApp.Streaming;
-using CALTADEX.WindowsApp.TimeZones;
-using CALTADEX.WindowsApp.Trading;
-using CALTADEX.WindowsApp.Updates;
 using CALTADEX.WindowsApp.Util;
 
 namespace CALTADEX.WindowsApp

@@ -10,7 +10,7 @@ using System.Threading;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using System.Xml;
-using CALTADEX.BetfairAPI.TO;
+using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Betfair;
 using CALTADEX.WindowsApp.Languages;
 using CALTADEX.WindowsApp.Properties;
@@ -60,7 +60,7 @@ namespace CALTADEX.WindowsApp
                         if (historyMarket != null && historyMarket.Selections != null)
                         {
                             historyMarket.Status = marketBook.Status;
-                            if (historyMarket.Status == MarketStatus.Suspended)
+                            if (historyMarket.Status == MarketStatus.SUSPENDED)
                             {
                                 // PlaySuspendedSound acts as a latch: the sound plays once when
                                 // the market enters Suspended, and the latch is cleared once any
@@ -252,7 +252,7 @@ namespace CALTADEX.WindowsApp
                                         List<Bet> betsToRemove = new List<Bet>();
                                         foreach (Bet bet in selection.StopLossBets)
                                         {
-                                            if (bet.Side == Side.Back)
+                                            if (bet.Side == Side.BACK)
                                             {
                                                 // A back stop loss triggers when the best back price
                                                 // has dropped to or below the bet's trigger odds.
@@ -318,7 +318,7 @@ namespace CALTADEX.WindowsApp
                                                 }
                                             }
 
-                                            if (bet.Side == Side.Lay)
+                                            if (bet.Side == Side.LAY)
                                             {
                                                 // A lay stop loss triggers when the best lay price
                                                 // has risen to or above the trigger odds. This

@@ -10,12 +10,8 @@ using System.Threading;
 using System.Web;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using CALTADEX.BetfairAPI.BFExchange;
-using CALTADEX.BetfairAPI.BFGlobal;
-using CALTADEX.BetfairAPI.TO;
-using CALTADEX.WindowsApp.Annotations;
+using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Betfair;
-using CALTADEX.WindowsApp.iSoccer;
 using CALTADEX.WindowsApp.Languages;
 using CALTADEX.WindowsApp.Properties;
 using CALTADEX.WindowsApp.UserControls;
@@ -48,14 +44,14 @@ namespace CALTADEX.WindowsApp
                         {
                             msgKey = string.Format("'{0}' {1}", Settings.Default.KeyCancelBackBets, MainFormStrings.CancelBackBets);
                             ucDetail.ShowShortcutKey(msgKey);
-                            if (market.UnmatchedBets != null && market.UnmatchedBets.Count(l => l.Side == Side.B) > 0)
+                            if (market.UnmatchedBets != null && market.UnmatchedBets.Count(l => l.Side == Side.BACK) > 0)
                             {
                                 // Bets are snapshotted with ToList under the market lock, so the
                                 // cancel request gets a fixed list even while other threads change
                                 // UnmatchedBets.
                                 lock (market.LockUnmatchedBets)
                                 {
-                                    CancelBetAsyncRequest(market.UnmatchedBets.Where(l => l.Side == Side.B).ToList());
+                                    CancelBetAsyncRequest(market.UnmatchedBets.Where(l => l.Side == Side.BACK).ToList());
                                 }
                             }
                         }
@@ -63,11 +59,11 @@ namespace CALTADEX.WindowsApp
                         {
                             msgKey = string.Format("'{0}' {1}", Settings.Default.KeyCancelLayBets, MainFormStrings.CancelLayBets);
                             ucDetail.ShowShortcutKey(msgKey);
-                            if (market.UnmatchedBets != null && market.UnmatchedBets.Count(l => l.Side == Side.L) > 0)
+                            if (market.UnmatchedBets != null && market.UnmatchedBets.Count(l => l.Side == Side.LAY) > 0)
                             {
                                 lock (market.LockUnmatchedBets)
                                 {
-                                    CancelBetAsyncRequest(market.UnmatchedBets.Where(l => l.Side == Side.L).ToList());
+                                    CancelBetAsyncRequest(market.UnmatchedBets.Where(l => l.Side == Side.LAY).ToList());
                                 }
                             }
                         }
@@ -102,7 +98,7 @@ namespace CALTADEX.WindowsApp
                         {
                             msgKey = string.Format("'{0}' {1}", Settings.Default.KeySwitchStakePlan, MainFormStrings.SwitchStakingPlan);
                             ucDetail.ShowShortcutKey(msgKey);
-                            if (BetDefinition.BetStakingMode == StakingMode.NORMAL)
+                            if (BetDefinition.BetStakingMode == StakingMode.STAKE)
                                 ucSidebar.ucMarketInfo.ucMarketDetail.liabilityButton_Click(null, null);
                             else if (BetDefinition.BetStakingMode == StakingMode.LIABILITY)
                                 ucSidebar.ucMarketInfo.ucMarketDetail.profitButton_Click(null, null);
@@ -157,7 +153,7 @@ namespace CALTADEX.WindowsApp
                             {
                                 string msg = string.Format("'{0}' {1}", (e.Modifiers == Keys.Control ? "Ctrl +" : "Alt +") + (row + 1), (e.Modifiers == Keys.Control ? MainFormStrings.BackBetText : MainFormStrings.LayBetText));
                                 ucDetail.ShowShortcutKey(msg);
-                                ucDetail.ucGrid.PlaceBet((e.Modifiers == Keys.Control ? Side.B : Side.L), row);
+                                ucDetail.ucGrid.PlaceBet((e.Modifiers == Keys.Control ? Side.BACK : Side.LAY), row);
                             }
                         }
                     }

@@ -1,9 +1,8 @@
 namespace CALTADEX.WindowsApp
 {
     using Betfair;
-    using BetfairAPI;
-    using BetfairAPI.TO;
-    using Events;
+    using TL.BetfairAPI;
+    using TL.BetfairAPI.TO;
     using Languages;
     using Properties;
     using System;

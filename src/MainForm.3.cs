@@ -6,12 +6,9 @@ using System.Windows.Forms;
 using System.ServiceModel;
 using TL.BetfairAPI;
 using TL.BetfairAPI.TO;
-using CALTADEX.WindowsApp.BetfairAPI.TO.GlobalImpass;
 using log4net;
 using System.Linq.Expressions;
 using System.Timers;
-using CALTADEX.WindowsApp.BetfairAPI.TO.Heartbeat;
-using CALTADEX.WindowsApp.BetfairAPI;
 
 namespace CALTADEX.WindowsApp
 {

@@ -9,14 +9,7 @@ using log4net;
 using CALTADEX.WindowsApp.Betfair;
 using TL.BetfairAPI;
 using TL.BetfairAPI.TO;
-using CALTADEX.WindowsApp.Core.Webservice;
-using CALTADEX.WindowsApp.Configuration;
-using CALTADEX.WindowsApp.User.Configuration.Response;
-using CALTADEX.WindowsApp.User.Configuration.Request;
-using CALTADEX.WindowsApp.PackageControl;
-using CALTADEX.WindowsApp.Mapping;
 using CALTADEX.WindowsApp.Util;
-using CALTADEX.WindowsApp.Users.Status;
 
 namespace CALTADEX.WindowsApp
 {

@@ -4,10 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using TL.BetfairAPI.TO;
-using CALTADEX.WindowsApp.BetfairAPI.ExchangeService;
 using TL.BetfairAPI;
-using CALTADEX.WindowsApp.Settings;
-using CALTADEX.WindowsApp.Util.ExtensionMethods;
 using System.Linq;
 using log4net;
 using CALTADEX.WindowsApp.Util;
@@ -15,8 +12,6 @@ using System.Runtime;
 using System.Timers;
 using System.IO.Compression;
 using CALTADEX.WindowsApp.Betfair;
-using CALTADEX.WindowsApp.Forms;
-using TL.BetfairAPI.TO.Stream;
 
 namespace CALTADEX.WindowsApp
 {
@@ -316,7 +311,7 @@ namespace CALTADEX.WindowsApp
                                     {
                                         foreach (var ladderInfo in sel.LadderData)
                                         {
-                                            if (base.BetDefinition.ProfitMode == ProfitMode.FIXED)
+                                            if (base.BetDefinition.ProfitMode == ProfitType.HEDGE)
                                             {
                                                 // In FIXED mode each ladder row holds the green-up
                                                 // amount if the bet were closed at that row's odd.
@@ -596,7 +591,7 @@ namespace CALTADEX.WindowsApp
                                     {
                                         foreach (var ladderInfo in sel.LadderData)
                                         {
-                                            if (base.BetDefinition.ProfitMode == ProfitMode.FIXED)
+                                            if (base.BetDefinition.ProfitMode == ProfitType.HEDGE)
                                             {
                                                 // For example, lay 10 at 3.0 with a row of 2.0 adds
                                                 // 10 - 15 = -5.

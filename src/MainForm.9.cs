@@ -66,11 +66,11 @@ namespace CALTADEX.WindowsApp
                             // price. For example, a back at 2.0 when the best back is 2.2 is
                             // recorded at 2.2. A comparison with a null price is false, so the bet
                             // keeps its own odd.
-                            if ((bet.Side == BetfairAPI.TO.Side.B && bet.Odd <= selection.BackOdd) && selection.BackOdd != null)
+                            if ((bet.Side == TL.BetfairAPI.TO.Side.BACK && bet.Odd <= selection.BackOdd) && selection.BackOdd != null)
                             {
                                 bet.Odd = selection.BackOdd.Value;
                             }
-                            else if ((bet.Side == BetfairAPI.TO.Side.L && bet.Odd >= selection.LayOdd) && selection.LayOdd != null)
+                            else if ((bet.Side == TL.BetfairAPI.TO.Side.LAY && bet.Odd >= selection.LayOdd) && selection.LayOdd != null)
                             {
                                 bet.Odd = selection.LayOdd.Value;
                             }
@@ -186,7 +186,7 @@ namespace CALTADEX.WindowsApp
                                     // It is offset to lower odds for a back bet and to higher odds
                                     // for a lay bet. For example, a back at 3.0 with 2 ticks looks
                                     // up GetOdd(3.0, -2).
-                                    var tickOffsetOdd = BetfairService.GetOdd(bet.Odd, bet.Side == BetfairAPI.TO.Side.B ? -tickOffset : tickOffset);
+                                    var tickOffsetOdd = BetfairService.GetOdd(bet.Odd, bet.Side == TL.BetfairAPI.TO.Side.BACK ? -tickOffset : tickOffset);
                                     ladder = selection.LadderData.FirstOrDefault(l => l.Odd == tickOffsetOdd);
                                     // If the target price is not on the ladder, no marker is
                                     // drawn, but the record is kept.
@@ -207,7 +207,7 @@ namespace CALTADEX.WindowsApp
                                 {
                                     // Stop-loss is offset the opposite way to take-profit: to
                                     // higher odds for a back bet and to lower odds for a lay bet.
-                                    var stopLossOdd = BetfairService.GetOdd(bet.Odd, bet.Side == BetfairAPI.TO.Side.B ? stopLoss : -stopLoss);
+                                    var stopLossOdd = BetfairService.GetOdd(bet.Odd, bet.Side == TL.BetfairAPI.TO.Side.BACK ? stopLoss : -stopLoss);
                                     ladder = selection.LadderData.FirstOrDefault(l => l.Odd == stopLossOdd);
                                     if (ladder != null)
                                     {
@@ -267,7 +267,7 @@ namespace CALTADEX.WindowsApp
                                     var tickOffset = Convert.ToInt32(cod.Split('|')[1]);
                                     if (tickOffset > 0)
                                     {
-                                        var tickOffsetOdd = BetfairService.GetOdd(bet.Odd, bet.Side == BetfairAPI.TO.Side.B ? -tickOffset : tickOffset);
+                                        var tickOffsetOdd = BetfairService.GetOdd(bet.Odd, bet.Side == TL.BetfairAPI.TO.Side.BACK ? -tickOffset : tickOffset);
                                         var ladder = selection.LadderData.FirstOrDefault(l => l.Odd == tickOffsetOdd);
                                         if (ladder != null)
                                         {
@@ -286,7 +286,7 @@ namespace CALTADEX.WindowsApp
                                     var stopLoss = Convert.ToInt32(cod.Split('|')[1]);
                                     if (stopLoss > 0)
                                     {
-                                        var stopLossOdd = BetfairService.GetOdd(bet.Odd, bet.Side == BetfairAPI.TO.Side.B ? stopLoss : -stopLoss);
+                                        var stopLossOdd = BetfairService.GetOdd(bet.Odd, bet.Side == TL.BetfairAPI.TO.Side.BACK ? stopLoss : -stopLoss);
                                         var ladder = selection.LadderData.FirstOrDefault(l => l.Odd == stopLossOdd);
                                         if (ladder != null)
                                         {
@@ -344,7 +344,7 @@ namespace CALTADEX.WindowsApp
                                     var tickOffset = Convert.ToInt32(cod.Split('|')[1]);
                                     if (tickOffset > 0)
                                     {
-                                        var tickOffsetOdd = BetfairService.GetOdd(bet.Odd, bet.Side == BetfairAPI.TO.Side.B ? -tickOffset : tickOffset);
+                                        var tickOffsetOdd = BetfairService.GetOdd(bet.Odd, bet.Side == TL.BetfairAPI.TO.Side.BACK ? -tickOffset : tickOffset);
                                         var ladder = selection.LadderData.FirstOrDefault(l => l.Odd == tickOffsetOdd);
                                         if (ladder != null)
                                         {
@@ -360,7 +360,7 @@ namespace CALTADEX.WindowsApp
                                     var stopLoss = Convert.ToInt32(cod.Split('|')[1]);
                                     if (stopLoss > 0)
                                     {
-                                        var stopLossOdd = BetfairService.GetOdd(bet.Odd, bet.Side == BetfairAPI.TO.Side.B ? stopLoss : -stopLoss);
+                                        var stopLossOdd = BetfairService.GetOdd(bet.Odd, bet.Side == TL.BetfairAPI.TO.Side.BACK ? stopLoss : -stopLoss);
                                         var ladder = selection.LadderData.FirstOrDefault(l => l.Odd == stopLossOdd);
                                         if (ladder != null)
                                         {
@@ -418,7 +418,7 @@ namespace CALTADEX.WindowsApp
                                     var tickOffset = Convert.ToInt32(cod.Split('|')[1]);
                                     if (tickOffset > 0)
                                     {
-                                        var tickOffsetOdd = BetfairService.GetOdd(bet.Odd, bet.Side == BetfairAPI.TO.Side.B ? -tickOffset : tickOffset);
+                                        var tickOffsetOdd = BetfairService.GetOdd(bet.Odd, bet.Side == TL.BetfairAPI.TO.Side.BACK ? -tickOffset : tickOffset);
                                         var ladder = selection.LadderData.FirstOrDefault(l => l.Odd == tickOffsetOdd);
                                         if (ladder != null)
                                         {
@@ -434,7 +434,7 @@ namespace CALTADEX.WindowsApp
                                     var stopLoss = Convert.ToInt32(cod.Split('|')[1]);
                                     if (stopLoss > 0)
                                     {
-                                        var stopLossOdd = BetfairService.GetOdd(bet.Odd, bet.Side == BetfairAPI.TO.Side.B ? stopLoss : -stopLoss);
+                                        var stopLossOdd = BetfairService.GetOdd(bet.Odd, bet.Side == TL.BetfairAPI.TO.Side.BACK ? stopLoss : -stopLoss);
                                         var ladder = selection.LadderData.FirstOrDefault(l => l.Odd == stopLossOdd);
                                         if (ladder != null)
                                         {

@@ -4,14 +4,10 @@ using System.Linq;
 using log4net;
 using System.Windows.Forms;
 using System.Threading;
-using CALTADEX.BetfairAPI.TO;
-using CALTADEX.WindowsApp.Forms;
+using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Util;
 using CALTADEX.WindowsApp.Properties;
 using CALTADEX.WindowsApp.Betfair;
-using CALTADEX.WindowsApp.Managers;
-using CALTADEX.WindowsApp.Helper;
-using CALTADEX.WindowsApp.Util.TLSports;
 using System.Media;
 using System.Collections;
 

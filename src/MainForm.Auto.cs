@@ -4,7 +4,6 @@ using System.Linq;
 using System.Media;
 using System.Threading;
 using System.Windows.Forms;
-using TL.BetfairAPI.Exception;
 using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Betfair;
 using CALTADEX.WindowsApp.Util;
@@ -15,8 +14,6 @@ namespace CALTADEX.WindowsApp
 {
     public partial class MainForm : BaseForm
     {
-        private bool trainingMode;
-        private List<MarketForm> openMarkets;
         private DateTime oddsPingDate;
         
         private System.Threading.Timer marketPricesTimer;

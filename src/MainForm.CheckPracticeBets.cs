@@ -8,18 +8,11 @@ using System.Data;
 using System.Security.Cryptography;
 
 using CALTADEX.WindowsApp.Util;
-using TL.CopyTrade.BO;
-using DotNetApiExample;
 using TL.BetfairAPI;
 using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Betfair;
 using CALTADEX.WindowsApp.Properties;
-using CALTADEX.WindowsApp.Bookies.Betfair;
-using CALTADEX.WindowsApp.Bookies.Mexbook;
-using CALTADEX.WindowsApp.Bookies.PinnacleSports;
-using CALTADEX.WindowsApp.Bookies.Betclic;
 using System.Net.Mail;
-using CALTADEX.WindowsApp.Util.SendMail;
 using log4net;
 
 namespace CALTADEX.WindowsApp
@@ -263,7 +256,7 @@ namespace CALTADEX.WindowsApp
                                             bet.IsMatched = true;
                                             foreach (var ladderInfo in selection.LadderData)
                                             {
-                                                if (BetDefinition.ProfitMode == ProfitMode.TRADE)
+                                                if (BetDefinition.ProfitMode == ProfitType.HEDGE)
                                                 {
                                                     // In trade mode, each ladder row gets the green-up
                                                     // result of closing this back at that row's odd.
@@ -303,7 +296,7 @@ namespace CALTADEX.WindowsApp
                                             // In a two-runner market the back is mirrored onto the
                                             // other runner as a lay at the complementary price, so
                                             // that runner's ladder shows a hedge too.
-                                            if (BetDefinition.TraderShark && market.Selections.Count == 2 && BetDefinition.ProfitMode == ProfitMode.TRADE)
+                                            if (BetDefinition.TraderShark && market.Selections.Count == 2 && BetDefinition.ProfitMode == ProfitType.HEDGE)
                                             {
                                                 var secondSelection = market.Selections.FirstOrDefault(l => l.Id != bet.SelectionId);
 
@@ -550,7 +543,7 @@ namespace CALTADEX.WindowsApp
                                             bet.IsMatched = true;
                                             foreach (var ladderInfo in selection.LadderData)
                                             {
-                                                if (BetDefinition.ProfitMode == ProfitMode.TRADE)
+                                                if (BetDefinition.ProfitMode == ProfitType.HEDGE)
                                                 {
                                                     // Closing a lay at a row's odd yields stake - odd /
                                                     // rowOdd * stake. Example: lay 10 at 2.5 and a row
@@ -579,7 +572,7 @@ namespace CALTADEX.WindowsApp
                                                 ladderInfo.HedgeCommission = ladderInfo.Hedge > 0 ? ladderInfo.Hedge * bfCommission : ladderInfo.Hedge;
                                             }
 
-                                            if (BetDefinition.TraderShark && market.Selections.Count == 2 && BetDefinition.ProfitMode == ProfitMode.TRADE)
+                                            if (BetDefinition.TraderShark && market.Selections.Count == 2 && BetDefinition.ProfitMode == ProfitType.HEDGE)
                                             {
                                                 // Unlike the back block, the other runner here must
                                                 // also share this bet's Handicap. If none matches,

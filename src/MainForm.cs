@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CALTADEX.WindowsApp.Betfair;
 using CALTADEX.WindowsApp.Util;
 using CALTADEX.WindowsApp.CustomControls;
+using CALTADEX.WindowsApp.UserControls;
 using System.Drawing;
 using System.Net;
 using System.Web;
@@ -556,7 +557,7 @@ namespace CALTADEX.WindowsApp
                                     ladder.HedgeCommission = 0;
                                 }
 
-                                if (type == ProfitType.Single)
+                                if (type == ProfitType.HEDGE)
                                 {
                                     if (market.BetsBack != null)
                                     {

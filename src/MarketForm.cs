@@ -178,7 +178,7 @@ namespace CALTADEX.WindowsApp
                                     value.HedgeCommission = 0;
                                 }
 
-                                if (type == ProfitType.ONLYMATCHED)
+                                if (type == ProfitType.HEDGE)
                                 {
                                     if (Mkt.BetsBack != null)
                                     {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using CALTADEX.BetfairAPI.TO;
+using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Betfair;
 using CALTADEX.WindowsApp.CustomControls;
 using CALTADEX.WindowsApp.Languages;

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CALTADEX.BetfairAPI.TO;
+using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Languages;
 
 namespace CALTADEX.WindowsApp

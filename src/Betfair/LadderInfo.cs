@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using CALTADEX.BetfairAPI.TO;
+using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Util;
 
 namespace CALTADEX.WindowsApp.Betfair

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CALTADEX.BetfairAPI.TO;
+using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Languages;
 using CALTADEX.WindowsApp.Util;
 namespace CALTADEX.WindowsApp.Betfair

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Betfair;
-using CALTADEX.WindowsApp.LogUtils;
-using TLSerializable;
 
 namespace CALTADEX.WindowsApp.UserControls
 {

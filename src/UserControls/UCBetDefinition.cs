@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TL.BetfairAPI.TO;
-using TL.BetfairAPI.TO.Blotter;
-using CALTADEX.WindowsApp.Forms;
 using CALTADEX.WindowsApp.Util;
 
 namespace CALTADEX.WindowsApp.UserControls

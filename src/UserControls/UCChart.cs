@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CALTADEX.WindowsApp.Util;
 using TL.BetfairAPI.TO;
-using TL.BetfairAPI.Controller;
 using CALTADEX.WindowsApp.Betfair;
 
 namespace CALTADEX.WindowsApp.UserControls

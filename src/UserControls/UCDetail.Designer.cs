@@ -1,4 +1,4 @@
-using CALTADEX.BetfairAPI.TO;
+using TL.BetfairAPI.TO;
 
 namespace CALTADEX.WindowsApp.UserControls
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CALTADEX.BetfairAPI.TO;
+using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Properties;
 using CALTADEX.WindowsApp.Util;
 
@@ -132,15 +132,15 @@ namespace CALTADEX.WindowsApp.UserControls
                     // In LADDER and CHART the title buttons are filled from the parent's
                     // BetDefinition. ParentForm must be a BaseForm here. If it is null, the
                     // exception is caught and nothing is reported.
-                    this.ucMarketTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? "Hedge" : Languages.MainFormStrings.Level;
-                    this.ucMarketTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? Resources.level_nm : Resources.level_hv;
+                    this.ucMarketTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? "Hedge" : Languages.MainFormStrings.Level;
+                    this.ucMarketTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? Resources.level_nm : Resources.level_hv;
 
                     this.ucSoccerTitle.centerLadderPictureBox.Visible = true;
                     this.ucSoccerTitle.ChangeLadderOrder();
                     this.ucSoccerTitle.changeLadderOrderPictureBox.Visible = true;
                     this.ucSoccerTitle.profitTypeButton.Visible = true;
-                    this.ucSoccerTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? "Hedge" : Languages.MainFormStrings.Level;
-                    this.ucSoccerTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? Resources.level_nm : Resources.level_hv;
+                    this.ucSoccerTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? "Hedge" : Languages.MainFormStrings.Level;
+                    this.ucSoccerTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? Resources.level_nm : Resources.level_hv;
 
                     this.ucGrid.Visible = false;
                     this.ucGrid.Locked();
@@ -213,15 +213,15 @@ namespace CALTADEX.WindowsApp.UserControls
                     this.ucMarketTitle.ChangeLadderOrder();
                     this.ucMarketTitle.changeLadderOrderPictureBox.Visible = true;
                     this.ucMarketTitle.profitTypeButton.Visible = true;
-                    this.ucMarketTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? "Hedge" : Languages.MainFormStrings.Level;
-                    this.ucMarketTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? Resources.level_nm : Resources.level_hv;
+                    this.ucMarketTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? "Hedge" : Languages.MainFormStrings.Level;
+                    this.ucMarketTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? Resources.level_nm : Resources.level_hv;
 
                     this.ucSoccerTitle.centerLadderPictureBox.Visible = true;
                     this.ucSoccerTitle.ChangeLadderOrder();
                     this.ucSoccerTitle.changeLadderOrderPictureBox.Visible = true;
                     this.ucSoccerTitle.profitTypeButton.Visible = true;
-                    this.ucSoccerTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? "Hedge" : Languages.MainFormStrings.Level;
-                    this.ucSoccerTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? Resources.level_nm : Resources.level_hv;
+                    this.ucSoccerTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? "Hedge" : Languages.MainFormStrings.Level;
+                    this.ucSoccerTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? Resources.level_nm : Resources.level_hv;
 
                     this.ucLadder.Visible = false;
                     this.ucLadder.Locked();
@@ -377,15 +377,15 @@ namespace CALTADEX.WindowsApp.UserControls
                     this.ucMarketTitle.ChangeLadderOrder();
                     this.ucMarketTitle.changeLadderOrderPictureBox.Visible = true;
                     this.ucMarketTitle.profitTypeButton.Visible = true;
-                    this.ucMarketTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? "Hedge" : Languages.MainFormStrings.Level;
-                    this.ucMarketTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? Resources.level_nm : Resources.level_hv;
+                    this.ucMarketTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? "Hedge" : Languages.MainFormStrings.Level;
+                    this.ucMarketTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? Resources.level_nm : Resources.level_hv;
 
                     this.ucSoccerTitle.centerLadderPictureBox.Visible = true;
                     this.ucSoccerTitle.ChangeLadderOrder();
                     this.ucSoccerTitle.changeLadderOrderPictureBox.Visible = true;
                     this.ucSoccerTitle.profitTypeButton.Visible = true;
-                    this.ucSoccerTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? "Hedge" : Languages.MainFormStrings.Level;
-                    this.ucSoccerTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? Resources.level_nm : Resources.level_hv;
+                    this.ucSoccerTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? "Hedge" : Languages.MainFormStrings.Level;
+                    this.ucSoccerTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? Resources.level_nm : Resources.level_hv;
 
                     this.ucGrid.Visible = false;
                     this.ucGrid.Locked();
@@ -458,15 +458,15 @@ namespace CALTADEX.WindowsApp.UserControls
                     this.ucMarketTitle.ChangeLadderOrder();
                     this.ucMarketTitle.changeLadderOrderPictureBox.Visible = true;
                     this.ucMarketTitle.profitTypeButton.Visible = true;
-                    this.ucMarketTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? "Hedge" : Languages.MainFormStrings.Level;
-                    this.ucMarketTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? Resources.level_nm : Resources.level_hv;
+                    this.ucMarketTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? "Hedge" : Languages.MainFormStrings.Level;
+                    this.ucMarketTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? Resources.level_nm : Resources.level_hv;
 
                     this.ucSoccerTitle.centerLadderPictureBox.Visible = true;
                     this.ucSoccerTitle.ChangeLadderOrder();
                     this.ucSoccerTitle.changeLadderOrderPictureBox.Visible = true;
                     this.ucSoccerTitle.profitTypeButton.Visible = true;
-                    this.ucSoccerTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? "Hedge" : Languages.MainFormStrings.Level;
-                    this.ucSoccerTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitMode.AVERAGE_PRICE ? Resources.level_nm : Resources.level_hv;
+                    this.ucSoccerTitle.profitTypeButton.Text = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? "Hedge" : Languages.MainFormStrings.Level;
+                    this.ucSoccerTitle.profitTypeButton.Image = ((BaseForm)this.ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE ? Resources.level_nm : Resources.level_hv;
 
                     this.ucGrid.Visible = false;
                     this.ucGrid.Locked();

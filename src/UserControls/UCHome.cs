@@ -10,8 +10,8 @@ using System.Xml.Linq;
 
 using log4net;
 
-using CALTADEX.BetfairAPI;
-using CALTADEX.BetfairAPI.TO;
+using TL.BetfairAPI;
+using TL.BetfairAPI.TO;
 
 using CALTADEX.WindowsApp.CustomControls;
 using CALTADEX.WindowsApp.Betfair;

@@ -534,7 +534,7 @@ namespace CALTADEX.WindowsApp.UserControls
                         if (m != null)
                         {                            
                             // Verificar se o status do mercado ainda é ativo
-                            if (m.Status != BetfairAPI.TO.MarketStatus.OPEN)
+                            if (m.Status != TL.BetfairAPI.TO.MarketStatus.OPEN)
                             {
                                 new MessageForm(CALTADEX.WindowsApp.Languages.MainFormStrings.GenericErrorMsg + "\r\n" + CALTADEX.WindowsApp.Languages.MainFormStrings.Market + " " + m.StatusText, CALTADEX.WindowsApp.Languages.MainFormStrings.GenericErrorTitle).ShowDialog(this);
                                 return;
@@ -545,7 +545,7 @@ namespace CALTADEX.WindowsApp.UserControls
                             // back and a profit with a lay. Example: SessionProfit -12 at 4.0
                             // gives a 3.00 back. Zero profit, or a size that rounds to 0, places
                             // nothing.
-                            if (ParentForm.BetDefinition.ProfitMode == ProfitModeEnum.TrailingHedge)
+                            if (ParentForm.BetDefinition.ProfitMode == ProfitType.LEVEL)
                             {
                                 if (selection.SessionProfit < 0)
                                 {
@@ -653,7 +653,7 @@ namespace CALTADEX.WindowsApp.UserControls
                         Market m = this.ParentForm.CurrentMarket;
 
                         // Verificar se o status do mercado ainda é ativo
-                        if (m != null && m.Status != BetfairAPI.TO.MarketStatus.OPEN)
+                        if (m != null && m.Status != TL.BetfairAPI.TO.MarketStatus.OPEN)
                         {
                             new MessageForm(CALTADEX.WindowsApp.Languages.MainFormStrings.GenericErrorMsg + "\r\n" + CALTADEX.WindowsApp.Languages.MainFormStrings.Market + " " + m.StatusText, CALTADEX.WindowsApp.Languages.MainFormStrings.GenericErrorTitle).ShowDialog(this);
                             return;
@@ -676,7 +676,7 @@ namespace CALTADEX.WindowsApp.UserControls
                         }
                         else
                         {
-                            Bet bet = new Bet(DateTime.Now.Ticks.ToString(), "0", selection.MarketId, selection.Id, BetfairAPI.TO.Side.LAY, odd, stake, false, DateTime.Now, ParentForm.BetDefinition.BetPersistence, selection.Handicap, ParentForm.BetDefinition.FractionalOdds, selection.Wallet);
+                            Bet bet = new Bet(DateTime.Now.Ticks.ToString(), "0", selection.MarketId, selection.Id, TL.BetfairAPI.TO.Side.LAY, odd, stake, false, DateTime.Now, ParentForm.BetDefinition.BetPersistence, selection.Handicap, ParentForm.BetDefinition.FractionalOdds, selection.Wallet);
                             bet.SelectionName = selection.NameComplete;
 
                             // Check Tick Offset
@@ -777,7 +777,7 @@ namespace CALTADEX.WindowsApp.UserControls
                         Market m = this.ParentForm.CurrentMarket;
 
                         // Verificar se o status do mercado ainda é ativo
-                        if (m != null && m.Status != BetfairAPI.TO.MarketStatus.OPEN)
+                        if (m != null && m.Status != TL.BetfairAPI.TO.MarketStatus.OPEN)
                         {
                             new MessageForm(CALTADEX.WindowsApp.Languages.MainFormStrings.GenericErrorMsg + "\r\n" + CALTADEX.WindowsApp.Languages.MainFormStrings.Market + " " + m.StatusText, CALTADEX.WindowsApp.Languages.MainFormStrings.GenericErrorTitle).ShowDialog(this);
                             return;
@@ -796,7 +796,7 @@ namespace CALTADEX.WindowsApp.UserControls
                         }
                         else
                         {
-                            Bet bet = new Bet(DateTime.Now.Ticks.ToString(), "0", selection.MarketId, selection.Id, BetfairAPI.TO.Side.BACK, odd, stake, false, DateTime.Now, ParentForm.BetDefinition.BetPersistence, selection.Handicap, ParentForm.BetDefinition.FractionalOdds, selection.Wallet);
+                            Bet bet = new Bet(DateTime.Now.Ticks.ToString(), "0", selection.MarketId, selection.Id, TL.BetfairAPI.TO.Side.BACK, odd, stake, false, DateTime.Now, ParentForm.BetDefinition.BetPersistence, selection.Handicap, ParentForm.BetDefinition.FractionalOdds, selection.Wallet);
                             bet.SelectionName = selection.NameComplete;
 
                             // Check Tick Offset

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CALTADEX.WindowsApp.Util;
 using CALTADEX.WindowsApp.Betfair;
-using CALTADEX.WindowsApp.Exceptions;
 
 namespace CALTADEX.WindowsApp.UserControls
 {

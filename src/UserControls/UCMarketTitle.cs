@@ -7,8 +7,8 @@ using System.Linq;
 using System.Net;
 
 using System.Windows.Forms;
-using CALTADEX.BetfairAPI;
-using CALTADEX.BetfairAPI.TO;
+using TL.BetfairAPI;
+using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Betfair;
 using CALTADEX.WindowsApp.Languages;
 using CALTADEX.WindowsApp.Util;

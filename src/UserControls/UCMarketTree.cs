@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using CALTADEX.BetfairAPI.TO;
-using CALTADEX.WindowsApp.Forms;
+using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Util;
 
 namespace CALTADEX.WindowsApp.UserControls

@@ -508,9 +508,9 @@ namespace CALTADEX.WindowsApp.UserControls
 						        }
 
 						        var eventId = "0";
-						        if (e.Node != null && e.Node.Tag is BetfairAPI.TO.Event)
+						        if (e.Node != null && e.Node.Tag is TL.BetfairAPI.TO.Event)
 						        {
-							        eventId = ((BetfairAPI.TO.Event) e.Node.Tag).Id;
+							        eventId = ((TL.BetfairAPI.TO.Event) e.Node.Tag).Id;
 						        }
 
 						        ListMarketCatalogueAsyncRequest(competitionId, eventId, e.Node);
@@ -538,9 +538,9 @@ namespace CALTADEX.WindowsApp.UserControls
 					        }
 
 					        var eventId = "0";
-					        if (e.Node != null && e.Node.Tag is BetfairAPI.TO.Event)
+					        if (e.Node != null && e.Node.Tag is TL.BetfairAPI.TO.Event)
 					        {
-						        eventId = ((BetfairAPI.TO.Event) e.Node.Tag).Id;
+						        eventId = ((TL.BetfairAPI.TO.Event) e.Node.Tag).Id;
 					        }
 
 					        ListMarketCatalogueAsyncRequest(competitionId, eventId, e.Node);
@@ -565,7 +565,7 @@ namespace CALTADEX.WindowsApp.UserControls
             try
             {
                 // An existing ParentForm is kept; the argument only fills it when it is unset.
-                if (ParentForm == null) ParentForm = parentForm;
+                if (ParentForm == null) ParentForm = (BaseForm)parentForm;
 
                 this.eventType = eventType;
                 parentControl = parent;

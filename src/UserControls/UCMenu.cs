@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using CALTADEX.WindowsApp.Betfair;
 using TL.BetfairAPI.TO;
 using CALTADEX.WindowsApp.Util;
-using CALTADEX.WindowsApp.WS;
-using CALTADEX.WindowsApp.Forms;
 using CALTADEX.WindowsApp.CustomControls;
 
 namespace CALTADEX.WindowsApp.UserControls

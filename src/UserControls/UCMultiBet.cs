@@ -363,7 +363,7 @@ namespace CALTADEX.WindowsApp.UserControls
                     // Side follows the same mode test as Calc, so only BOOKMAKING places lays.
                     // Each stake is the one from the last Calc, rounded to two decimals and paired
                     // with the current sel.Odd.
-                    var bet = new Bet(DateTime.Now.Ticks.ToString(), "0", sel.MarketId, sel.Id, (this.modeType == MultiBetModeType.DUTCHING || modeType == MultiBetModeType.BACKTHEFIELD) ? CALTADEX.BetfairAPI.TO.Side.BACK : CALTADEX.BetfairAPI.TO.Side.LAY,
+                    var bet = new Bet(DateTime.Now.Ticks.ToString(), "0", sel.MarketId, sel.Id, (this.modeType == MultiBetModeType.DUTCHING || modeType == MultiBetModeType.BACKTHEFIELD) ? TL.BetfairAPI.TO.Side.BACK : TL.BetfairAPI.TO.Side.LAY,
                         (double)sel.Odd.Value, Math.Round(sel.Stake,2), false, DateTime.Now, ((BaseForm)this.ParentForm).BetDefinition.BetPersistence, sel.Handicap, ((BaseForm)this.ParentForm).BetDefinition.FractionalOdds, sel.Wallet);
                     bet.SelectionName = sel.NameComplete;
                     bet.TicksOffset = 0;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using CALTADEX.WindowsApp.Betfair;
-using CALTADEX.WindowsApp.Betfair.API;
 
 namespace CALTADEX.WindowsApp.UserControls {
     public partial class UCMultiBetItem : UserControl {

@@ -4,8 +4,8 @@ namespace CALTADEX.WindowsApp.Util
 {
     public class BaseUserControl : UserControl
     {
-        private Form _parentForm;
-        public Form ParentForm
+        private BaseForm _parentForm;
+        public BaseForm ParentForm
         {
             get
             {
@@ -19,9 +19,9 @@ namespace CALTADEX.WindowsApp.Util
             }
             set { _parentForm = value; }
         }
-        private Form GetParentForm(Control parent)
+        private BaseForm GetParentForm(Control parent)
         {
-            var parentForm = parent as Form;
+            var parentForm = parent as BaseForm;
             if (parentForm != null) return parentForm;
             
             // Null once the top of the container chain has no Form.

@@ -1,0 +1,88 @@
+namespace CALTADEX.WindowsApp.UserControls
+{
+    partial class UCSidebar
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.ucAccountInfo = new CALTADEX.WindowsApp.UserControls.UCAccountInfo();
+            this.ucFavorites = new CALTADEX.WindowsApp.UserControls.UCFavorites();
+            this.ucActiveMarkets = new CALTADEX.WindowsApp.UserControls.UCLiveNow();
+            this.ucMarketInfo = new CALTADEX.WindowsApp.UserControls.UCMarketInfo();
+            this.SuspendLayout();
+            // 
+            // ucAccountInfo
+            // 
+            this.ucAccountInfo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.ucAccountInfo.BackColor = System.Drawing.Color.FromArgb(32, 39, 49);
+            this.ucAccountInfo.ForeColor = System.Drawing.Color.White;
+            this.ucAccountInfo.Location = new System.Drawing.Point(0, 0);
+            this.ucAccountInfo.Name = "ucAccountInfo";
+            this.ucAccountInfo.Size = new System.Drawing.Size(220, 114);
+            this.ucAccountInfo.TabIndex = 0;
+            // 
+            // ucFavorites
+            // 
+            this.ucFavorites.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.ucFavorites.BackColor = System.Drawing.Color.FromArgb(32, 39, 49);
+            this.ucFavorites.ForeColor = System.Drawing.Color.White;
+            this.ucFavorites.Location = new System.Drawing.Point(0, 114);
+            this.ucFavorites.Name = "ucFavorites";
+            this.ucFavorites.Size = new System.Drawing.Size(220, 256);
+            this.ucFavorites.TabIndex = 1;
+            // 
+            // ucActiveMarkets
+            // 
+            this.ucActiveMarkets.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.ucActiveMarkets.BackColor = System.Drawing.Color.FromArgb(56, 67, 81);
+            this.ucActiveMarkets.ForeColor = System.Drawing.Color.White;
+            this.ucActiveMarkets.Location = new System.Drawing.Point(0, 370);
+            this.ucActiveMarkets.Name = "ucActiveMarkets";
+            this.ucActiveMarkets.Size = new System.Drawing.Size(220, 230);
+            this.ucActiveMarkets.TabIndex = 2;
+            // 
+            // ucMarketInfo
+            // 
+            this.ucMarketInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.ucMarketInfo.BackColor = System.Drawing.Color.FromArgb(32, 39, 49);
+            this.ucMarketInfo.ForeColor = System.Drawing.Color.White;
+            this.ucMarketInfo.Location = new System.Drawing.Point(0, 114);
+            this.ucMarketInfo.Name = "ucMarketInfo";
+            this.ucMarketInfo.Size = new System.Drawing.Size(220, 486);
+            this.ucMarketInfo.TabIndex = 3;
+            this.ucMarketInfo.Visible = false;
+            // 
+            // UCSidebar
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.FromArgb(32, 39, 49);
+            this.Controls.Add(this.ucMarketInfo);
+            this.Controls.Add(this.ucActiveMarkets);
+            this.Controls.Add(this.ucFavorites);
+            this.Controls.Add(this.ucAccountInfo);
+            this.ForeColor = System.Drawing.Color.White;
+            this.Name = "UCSidebar";
+            this.Size = new System.Drawing.Size(220, 600);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        public UCAccountInfo ucAccountInfo;
+        public UCFavorites ucFavorites;
+        public UCMarketInfo ucMarketInfo;
+        public UCLiveNow ucActiveMarkets;
+    }
+}
