@@ -9,30 +9,17 @@ namespace CALTADEX.WindowsApp.Util
     public static class ToolKit
     {
         /// <summary>
-        /// Decimal odds as fractional odds, e.g. 2.5 gives "3/2" and 1.01 gives "1/100": the
-        /// smallest denominator (up to 100) that gives the price to within 0.5%.
+        /// Decimal odds as fractional odds in lowest terms, e.g. 2.5 gives "3/2" and 1.01 gives
+        /// "1/100" (exchange prices have two decimals).
         /// </summary>
         public static string Fractional(double odd)
         {
-            double value = odd - 1;
-            if (value <= 0)
+            int numerator = (int)Math.Round((odd - 1) * 100);
+            if (numerator <= 0)
                 return "0/1";
 
-            int bestNumerator = (int)Math.Round(value * 100);
-            int bestDenominator = 100;
-            for (int denominator = 1; denominator <= 100; denominator++)
-            {
-                int numerator = (int)Math.Round(value * denominator);
-                if (numerator > 0 && Math.Abs((double)numerator / denominator - value) <= value * 0.005 + 1e-9)
-                {
-                    bestNumerator = numerator;
-                    bestDenominator = denominator;
-                    break;
-                }
-            }
-
-            int divisor = Gcd(bestNumerator, bestDenominator);
-            return (bestNumerator / divisor) + "/" + (bestDenominator / divisor);
+            int divisor = Gcd(numerator, 100);
+            return (numerator / divisor) + "/" + (100 / divisor);
         }
 
         /// <summary>
