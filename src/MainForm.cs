@@ -17,6 +17,147 @@ namespace CALTADEX.WindowsApp
 {
     public partial class MainForm : BaseForm
     {
+        #region Fields
+
+        private bool hasSession;
+        private bool hasLogin;
+        private bool hasLiveScores;
+        private bool ausWallet;
+        private bool subscriptionExpired;
+        private bool forceRestart;
+        private bool changeAUSMarkets;
+        private bool activeLiveScore;
+        private int fillKill;
+        private int timeZone;
+        private int liveNowSortColumnIndex;
+        private string username;
+        private string password;
+        private string language;
+        private string liveNowSelections;
+        private double userCommission;
+        private Market currentPricesMarket;
+        private List<Market> allMarkets;
+        private object lockAllMarktes;
+        private List<string> liveVideoEventIds;
+        private object lockliveVideoEventIds;
+        private Hashtable livescoreMarkets;
+        private List<UCLeague> favoritesOrder;
+        private List<UCMarketButton> sportsOrder;
+        private Form aboutForm;
+
+        private System.Threading.Timer accountBalanceTimer;
+        private System.Threading.Timer allMarketsTimer;
+        private System.Threading.Timer chartTimer;
+        private System.Threading.Timer fillKillTimer;
+        private System.Threading.Timer keepAliveTimer;
+
+        private CheckHedgeDelegate checkHedgeDelegate;
+        private CheckPracticeBetsDelegate checkPracticeBetsDelegate;
+
+        #endregion
+
+        #region Delegates
+
+        private delegate void ValidateSubscriptionAsyncCallbackDelegate(IAsyncResult asyncResult);
+        private delegate void KeepAliveCallbackDelegate(IAsyncResult asyncResult);
+        private delegate void GetAccountDetailsAsyncCallbackDelegate(IAsyncResult asyncResult);
+        private delegate void GetAccountFundsAsyncCallbackDelegate(IAsyncResult result);
+        private delegate void RefreshLadderAsyncCallbackDelegate(IAsyncResult result);
+        private delegate void PlaceBetsAsyncCallbackDelegate(IAsyncResult result);
+        private delegate void UpdateBetAsyncCallbackDelegate(IAsyncResult result);
+        private delegate void ReplaceBetAsyncCallbackDelegate(IAsyncResult result);
+        private delegate void GetMarketAsyncCallbackDelegate(IAsyncResult result);
+        private delegate void apisTimer_TickDelegate(object sender, EventArgs e);
+        private delegate void InvokeCheckRealBetsDelegate(Market market, Selection sel, TL.BetfairAPI.TO.Runner runner);
+        private delegate void InvokeCheckHedgeDelegate(Market market);
+        private delegate void InvokeCheckPracticeBetsDelegate(Market market);
+
+        /// <summary>
+        /// Sets a browser cookie; used on exit to blank the session cookies. Where wininet.dll does
+        /// not exist the call throws, and the closing handler's catch absorbs it.
+        /// </summary>
+        [System.Runtime.InteropServices.DllImport("wininet.dll")]
+        private static extern bool InternetSetCookie(string url, string name, string data);
+
+        #endregion
+
+        #region Constructor
+
+        public MainForm()
+        {
+            InitializeComponent();
+
+            this.openMarkets = new List<MarketForm>();
+            this.allMarkets = new List<Market>();
+            this.lockAllMarktes = new object();
+            this.liveVideoEventIds = new List<string>();
+            this.lockliveVideoEventIds = new object();
+            this.livescoreMarkets = new Hashtable();
+            this.favoritesOrder = new List<UCLeague>();
+            this.sportsOrder = new List<UCMarketButton>();
+
+            this.language = Properties.Settings.Default.LanguageSetting;
+            this.changeAUSMarkets = Properties.Settings.Default.AustralianMarketsSetting;
+            this.liveNowSelections = Properties.Settings.Default.LiveNowSelectionsSetting;
+            this.activeLiveScore = Properties.Settings.Default.ShowLiveScoreSetting;
+            this.timeZone = Properties.Settings.Default.TimeZoneSetting;
+            // UCLiveNow.Render marks column 2 (start time) as the sort column.
+            this.liveNowSortColumnIndex = 2;
+
+            this.BetfairClient = new TL.BetfairAPI.Client();
+
+            // The timers are one-shot and parked until the session starts; the code re-arms them
+            // with Change.
+            this.accountBalanceTimer = new System.Threading.Timer(this.accountBalanceCallback, null, System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            this.allMarketsTimer = new System.Threading.Timer(this.allMarketsCallback, null, System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            this.chartTimer = new System.Threading.Timer(this.chartCallback, null, System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            this.fillKillTimer = new System.Threading.Timer(this.fillKillCallback, null, System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            this.keepAliveTimer = new System.Threading.Timer(this.keepAliveCallback, null, System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            this.marketPricesTimer = new System.Threading.Timer(this.marketPricesCallback, null, System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            this.backgroundMarketsTimer = new System.Threading.Timer(this.backgroundMarketsTimerCallback, null, System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+
+            this.checkHedgeDelegate = this.InvokeCheckHedge;
+            this.checkPracticeBetsDelegate = this.InvokeCheckPracticeBets;
+            this.checkRealBetsDelegate = this.InvokeCheckRealBets;
+
+            // The username is stored encrypted by loginButton_Click, and only when the box was
+            // ticked.
+            if (Properties.Settings.Default.SaveCredentialsSetting)
+            {
+                this.saveLoginCheckBox.Checked = true;
+
+                if (!string.IsNullOrEmpty(Properties.Settings.Default.UsernameSetting))
+                {
+                    try
+                    {
+                        this.usernameTextBox.Text = Util.AES.Decrypt(Properties.Settings.Default.UsernameSetting, string.Empty, "YOUR_SETTINGS_ENCRYPTION_KEY");
+                    }
+                    catch (Exception ex)
+                    {
+                        AddErrorToList(ex.ToString());
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The login stays disabled until the version check has finished; its completion handler
+        /// enables it. It starts here because the check reports through Invoke, which needs the
+        /// window handle.
+        /// </summary>
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            this.checkVersionBackgroundWorker.RunWorkerAsync();
+
+            // PromoForm stores its "don't show again" choice in ShowPromoSetting.
+            if (Properties.Settings.Default.ShowPromoSetting)
+            {
+                new PromoForm().Show(this);
+            }
+        }
+
+        #endregion
+
         /// <summary>
         /// Runs on every close request. Child forms are closed before the exit prompt, so they stay
         /// closed even if the user then cancels the exit.

@@ -396,11 +396,11 @@ namespace CALTADEX.WindowsApp
             this.preLiveMinutesNumericUpDown.BackColor = System.Drawing.Color.FromArgb(56, 67, 81);
             this.preLiveMinutesNumericUpDown.ForeColor = System.Drawing.Color.White;
             this.preLiveMinutesNumericUpDown.Increment = new decimal(new int[] { 1, 0, 0, 0 });
-            this.preLiveMinutesNumericUpDown.Location = new System.Drawing.Point(120, 103);
+            this.preLiveMinutesNumericUpDown.Location = new System.Drawing.Point(124, 103);
             this.preLiveMinutesNumericUpDown.Maximum = new decimal(new int[] { 60, 0, 0, 0 });
             this.preLiveMinutesNumericUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.preLiveMinutesNumericUpDown.Name = "preLiveMinutesNumericUpDown";
-            this.preLiveMinutesNumericUpDown.Size = new System.Drawing.Size(44, 20);
+            this.preLiveMinutesNumericUpDown.Size = new System.Drawing.Size(40, 20);
             this.preLiveMinutesNumericUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // sound3ComboBox

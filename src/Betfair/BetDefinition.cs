@@ -33,8 +33,6 @@ namespace CALTADEX.WindowsApp.Betfair
             this.LadderStake13 = 250;
             this.LadderStake14 = 500;
             this.CurrentLadderStake = this.LadderStake1;
-            this.TickOffset = 2;
-            this.StopLoss = 2;
             this.BetPersistence = PersistenceType.LAPSE;
             this.BetStakingMode = StakingMode.STAKE;
             this.WOMMode = StakingMode.STANDARD;

@@ -8,7 +8,7 @@ namespace CALTADEX.WindowsApp.CustomControls
     /// <summary>
     /// A picture that acts as a button: it shows NormalImage, HoverImage while the mouse is over
     /// it and DownImage while pressed, draws its Text centred in TextColor, and can be a form's
-    /// accept or cancel button.
+    /// accept or cancel button. Its DialogResult is only kept: the click handlers close the form.
     /// </summary>
     public class ImageButton : PictureBox, IButtonControl
     {
@@ -84,14 +84,6 @@ namespace CALTADEX.WindowsApp.CustomControls
         public void PerformClick()
         {
             this.OnClick(EventArgs.Empty);
-        }
-
-        protected override void OnClick(EventArgs e)
-        {
-            Form form = this.FindForm();
-            if (form != null && this.DialogResult != DialogResult.None)
-                form.DialogResult = this.DialogResult;
-            base.OnClick(e);
         }
 
         protected override void OnMouseEnter(EventArgs e)

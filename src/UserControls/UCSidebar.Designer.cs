@@ -25,7 +25,6 @@ namespace CALTADEX.WindowsApp.UserControls
             // 
             // ucAccountInfo
             // 
-            this.ucAccountInfo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.ucAccountInfo.BackColor = System.Drawing.Color.FromArgb(32, 39, 49);
             this.ucAccountInfo.ForeColor = System.Drawing.Color.White;
             this.ucAccountInfo.Location = new System.Drawing.Point(0, 0);
@@ -35,7 +34,6 @@ namespace CALTADEX.WindowsApp.UserControls
             // 
             // ucFavorites
             // 
-            this.ucFavorites.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.ucFavorites.BackColor = System.Drawing.Color.FromArgb(32, 39, 49);
             this.ucFavorites.ForeColor = System.Drawing.Color.White;
             this.ucFavorites.Location = new System.Drawing.Point(0, 114);
@@ -45,7 +43,6 @@ namespace CALTADEX.WindowsApp.UserControls
             // 
             // ucActiveMarkets
             // 
-            this.ucActiveMarkets.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.ucActiveMarkets.BackColor = System.Drawing.Color.FromArgb(56, 67, 81);
             this.ucActiveMarkets.ForeColor = System.Drawing.Color.White;
             this.ucActiveMarkets.Location = new System.Drawing.Point(0, 370);
@@ -55,7 +52,6 @@ namespace CALTADEX.WindowsApp.UserControls
             // 
             // ucMarketInfo
             // 
-            this.ucMarketInfo.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.ucMarketInfo.BackColor = System.Drawing.Color.FromArgb(32, 39, 49);
             this.ucMarketInfo.ForeColor = System.Drawing.Color.White;
             this.ucMarketInfo.Location = new System.Drawing.Point(0, 114);
@@ -68,13 +64,13 @@ namespace CALTADEX.WindowsApp.UserControls
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(32, 39, 49);
+            this.Size = new System.Drawing.Size(220, 600);
             this.Controls.Add(this.ucMarketInfo);
             this.Controls.Add(this.ucActiveMarkets);
             this.Controls.Add(this.ucFavorites);
             this.Controls.Add(this.ucAccountInfo);
             this.ForeColor = System.Drawing.Color.White;
             this.Name = "UCSidebar";
-            this.Size = new System.Drawing.Size(220, 600);
             this.ResumeLayout(false);
         }
 

@@ -18,6 +18,22 @@ namespace CALTADEX.WindowsApp.UserControls
         }
 
         /// <summary>
+        /// Every panel spans the width; the in-play list keeps its height at the bottom, and
+        /// favourites and market info reach down to it and to the bottom from wherever their top
+        /// is, so the moves of UCAccountInfo hold. Done here rather than with anchors because Mono
+        /// leaves hidden children out of anchoring.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+
+            this.ucAccountInfo.Width = this.ucFavorites.Width = this.ucActiveMarkets.Width = this.ucMarketInfo.Width = this.ClientSize.Width;
+            this.ucActiveMarkets.Top = this.ClientSize.Height - this.ucActiveMarkets.Height;
+            this.ucFavorites.Height = Math.Max(0, this.ucActiveMarkets.Top - this.ucFavorites.Top);
+            this.ucMarketInfo.Height = Math.Max(0, this.ClientSize.Height - this.ucMarketInfo.Top);
+        }
+
+        /// <summary>
         /// Shows the signed-in user in the account panel and puts the column in its home view. The
         /// in-play list stays hidden in practice mode, as SetTrainingMode leaves it.
         /// </summary>

@@ -1,0 +1,29 @@
+using System;
+using System.Net;
+using System.Windows.Forms;
+using CALTADEX.WindowsApp.Util;
+
+namespace CALTADEX.WindowsApp
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            // The saved language ("en-GB" or "pt-PT") sets the culture of the UI thread; worker
+            // threads copy it through CultureManager.SetCurrentThreadCulture.
+            CultureManager.LoadApplicationCulture(Properties.Settings.Default.LanguageSetting);
+            CultureManager.SetCurrentThreadCulture();
+
+            ServicePointManager.ServerCertificateValidationCallback = Certificates.ValidateRemoteCertificate;
+
+            Application.Run(new MainForm());
+        }
+    }
+}
