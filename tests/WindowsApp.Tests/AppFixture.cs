@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -28,6 +29,10 @@ namespace CALTADEX.WindowsApp.Tests
             Properties.Settings.Default.ShowPromoSetting = false;
             Properties.Settings.Default.TraningAlert = false;
             Properties.Settings.Default.SaveCredentialsSetting = false;
+            // Errors the program catches are reported to the vendor service's stand-in, which
+            // writes them to its log; tests read it to see that a job ran clean.
+            Util.StaticAppKeys.ReportLog = true;
+            File.Delete(LogPath);
 
             this.uiThread = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
             this.uiThread.SetApartmentState(ApartmentState.STA);
@@ -42,6 +47,16 @@ namespace CALTADEX.WindowsApp.Tests
         }
 
         public MainForm Main { get; private set; }
+
+        public static readonly string LogPath = Path.Combine(Path.GetDirectoryName(new Uri(typeof(TL.BetfairAPI.Client).Assembly.CodeBase).LocalPath), "welvonor.log");
+
+        /// <summary>
+        /// The errors the program has reported so far.
+        /// </summary>
+        public static string Errors()
+        {
+            return File.Exists(LogPath) ? File.ReadAllText(LogPath) : string.Empty;
+        }
 
         public T Ui<T>(Func<T> function)
         {
