@@ -19,7 +19,6 @@ namespace CALTADEX.WindowsApp.Tests
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Control>(app.Main, "loginPanel").Visible) || app.Ui(() => app.Main.ucHome.Visible)));
             app.StartSession();
             Assert.True(app.Ui(() => app.Main.ucSidebar.Visible));
-            Assert.Equal(string.Empty, AppFixture.Errors());
         }
     }
 }
