@@ -23,6 +23,9 @@ namespace CALTADEX.WindowsApp
 
             ServicePointManager.ServerCertificateValidationCallback = Certificates.ValidateRemoteCertificate;
 
+            // Under Mono, controls bound to these models follow their PropertyChanged (see MonoBindingEvents).
+            MonoBindingEvents.Register(typeof(Betfair.BetfairUser), typeof(Betfair.Market), typeof(Betfair.Selection), typeof(Betfair.Bet), typeof(Betfair.LadderInfo));
+
             Application.Run(new MainForm());
         }
     }
