@@ -462,7 +462,7 @@ namespace CALTADEX.WindowsApp
             {
                 CultureManager.SetCurrentThreadCulture();
 
-                Version ver = Assembly.GetEntryAssembly().GetName().Version;
+                Version ver = Assembly.GetExecutingAssembly().GetName().Version;
 
                 // New Version
                 Version newVersion = null;
