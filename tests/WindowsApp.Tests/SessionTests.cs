@@ -147,6 +147,11 @@ namespace CALTADEX.WindowsApp.Tests
             app.Ui(() => User.APIs = 7);
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Label>(Info, "apisLabel").Text) == "7"));
             Assert.NotEqual(7, User.APIs);
+
+            // The 60 s list refresh and the 15 min keep-alive, run as their timers run them.
+            Call(Main, "allMarketsCallback", (object)null);
+            Call(Main, "keepAliveCallback", (object)null);
+            Assert.True(app.Ui(() => Main.AllMarkets.Count) > 0);
             Assert.DoesNotContain("MainForm.", Faults().Substring(mark));
         }
 
@@ -226,6 +231,7 @@ namespace CALTADEX.WindowsApp.Tests
 
                 Post(() => Call(Info, "logoutButton_Click"));
                 Assert.Equal(MainFormStrings.WelvonorLogoutTitle, app.Answer<MessageForm>(DialogResult.Yes).Text);
+                Assert.False(app.Ui(() => AppFixture.Get<Timer>(Main, "apisTimer").Enabled || AppFixture.Get<CheckBox>(Main, "saveLoginCheckBox").Checked));
                 Assert.True(AppFixture.WaitFor(() => Main.BetfairClient.SessionToken == null), "the exchange session was not ended");
                 Assert.False(app.Ui(() => AppFixture.Get<bool>(Main, "hasSession")));
                 Assert.True(app.Ui(() => AppFixture.Get<Control>(Main, "loginPanel").Visible && AppFixture.Get<Control>(Main, "loginInfoPanel").Enabled));
@@ -249,7 +255,8 @@ namespace CALTADEX.WindowsApp.Tests
             app.StartSession();
             int mark = Faults().Length;
             int saves = 0;
-            System.Configuration.SettingsSavingEventHandler counter = (s, e) => saves++;
+            // Counted, and cancelled so that the run leaves no settings file behind.
+            System.Configuration.SettingsSavingEventHandler counter = (s, e) => { saves++; e.Cancel = true; };
             Settings.Default.SettingsSaving += counter;
             try
             {
@@ -288,7 +295,8 @@ namespace CALTADEX.WindowsApp.Tests
             Post(() => Call(Main, "ShowUpdate", "99.0.0.0|https://downloads.example/Download/Setup.exe"));
             Assert.Equal(MainFormStrings.NewVersionTitle, app.Answer<MessageForm>(DialogResult.Yes).Text);
             DownloadUpdateForm download = app.WaitForForm<DownloadUpdateForm>();
-            Assert.Equal(MainFormStrings.InternetFail, app.Ui(() => AppFixture.Get<Label>(app.Answer<MessageForm>(DialogResult.OK), "messageLabel").Text));
+            MessageForm failure = app.Answer<MessageForm>(DialogResult.OK);
+            Assert.Equal(MainFormStrings.InternetFail, app.Ui(() => AppFixture.Get<Label>(failure, "messageLabel").Text));
             Assert.True(AppFixture.WaitFor(() => !app.Ui(() => download.Visible)));
 
             Post(() => Call(Main, "ShowUpdate", "99.0.0.0|"));
