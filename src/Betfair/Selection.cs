@@ -59,7 +59,7 @@ namespace CALTADEX.WindowsApp.Betfair
             }
 
             // One ladder row per exchange price, highest price first.
-            this.LadderData = new List<LadderInfo>();
+            this.LadderData = new BindingList<LadderInfo>();
             this.HedgeData = new List<LadderInfo>();
             for (int i = BetfairService.BetfairOdds.Count - 1; i >= 0; i--)
             {
@@ -335,7 +335,10 @@ namespace CALTADEX.WindowsApp.Betfair
 
         #region Ladder
 
-        public List<LadderInfo> LadderData { get; private set; }
+        /// <summary>
+        /// A BindingList, so a ladder grid bound to it repaints a row when its prices change.
+        /// </summary>
+        public BindingList<LadderInfo> LadderData { get; private set; }
         public List<LadderInfo> HedgeData { get; private set; }
 
         /// <summary>

@@ -1171,6 +1171,13 @@ namespace CALTADEX.WindowsApp.UserControls
 
                 // Atualizar o FirstDisplayIndex
                 ladderDataGridView.FirstDisplayedScrollingRowIndex = centerIndex;
+
+                // Mono's grid only stores FirstDisplayedScrollingRowIndex; making the first and
+                // then the last row of that view current scrolls the grid there.
+                int lastIndex = Math.Min(ladderDataGridView.Rows.Count - 1, centerIndex + ladderDataGridView.DisplayedRowCount(false) - 1);
+                ladderDataGridView.CurrentCell = ladderDataGridView.Rows[centerIndex].Cells["Back"];
+                ladderDataGridView.CurrentCell = ladderDataGridView.Rows[lastIndex].Cells["Back"];
+                ladderDataGridView.ClearSelection();
             }
         }
 
