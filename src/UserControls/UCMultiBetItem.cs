@@ -153,7 +153,7 @@ namespace CALTADEX.WindowsApp.UserControls {
 
             if (selection.Selected) {
                 // The checkbox takes the back price in BACK mode and the lay price otherwise.
-                selection.Odd = multiBet.ModeType == MultiBetModeType.BACK ? selection.BackOdd : selection.LayOdd;
+                selection.Odd = multiBet.ModeType == MultiBetModeType.DUTCHING ? selection.BackOdd : selection.LayOdd;
                 if (selection.Odd.HasValue) {
                     oddsDomainUpDown.Visible = true;
                     // ArrayList.IndexOf uses Equals on the boxed double, so the price must equal a
@@ -203,7 +203,7 @@ namespace CALTADEX.WindowsApp.UserControls {
         }
 
         public void Selected() {
-            if (multiBet.ModeType == MultiBetModeType.BACK) {
+            if (multiBet.ModeType == MultiBetModeType.DUTCHING) {
                 if (selection.BackOdd != null) {
                     selectCheckBox.Checked = true;
                     selection.Odd = selection.BackOdd;
@@ -305,7 +305,7 @@ namespace CALTADEX.WindowsApp.UserControls {
             else if (control.Name.Equals("stakeLabel")) {
                 // Lifted comparison: a null Odd fails "> 0", so the matched box is hidden.
                 if (selection.Odd > 0 && selection.Odd != null) {
-                    if (multiBet.ModeType == MultiBetModeType.BACK || multiBet.ModeType == MultiBetModeType.BACKTHEFIELD) {
+                    if (multiBet.ModeType == MultiBetModeType.DUTCHING || multiBet.ModeType == MultiBetModeType.BACKTHEFIELD) {
                         if (selection.BackOdd != null) {
                             matchedLabel.Visible = true;
                             matchedLabel.Text = string.Empty;

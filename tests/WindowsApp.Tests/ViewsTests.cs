@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CALTADEX.WindowsApp.Betfair;
+using CALTADEX.WindowsApp.UserControls;
+using TL.BetfairAPI.TO;
+using Xunit;
+
+namespace CALTADEX.WindowsApp.Tests
+{
+    /// <summary>
+    /// The market views other than grid and ladder: multi-bet (J24), bank (J25) and chart (J26).
+    /// </summary>
+    [Collection("App")]
+    public class ViewsTests
+    {
+        private const string Race = "1.100000006";
+        private const string Football = "1.100000003";
+        private static readonly string[] ViewClasses = { "UCMultiBet", "UCBank", "UCChart", "UCLadderItemExtend", "UCWelvonorGraph", "UCLiveGraph", "UCTraderChart", "chartCallback", "Charting" };
+        private readonly AppFixture app;
+
+        public ViewsTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public void MultiBetBetsOneOrderPerTickedRunnerAndNoneWithNothingTicked()
+        {
+            app.StartSession();
+            string errors = AppFixture.Errors();
+            Market market = OpenMarket(Race);
+            try
+            {
+                UCMultiBet multiBet = ShowMultiBet();
+                app.Ui(() => AppFixture.Get<TextBox>(multiBet, "stakeTextBox").Text = "10");
+                int before = Orders(Race).Count;
+
+                app.Ui(() => AppFixture.Call(multiBet, "betButton_Click", null, EventArgs.Empty));
+
+                Tick(multiBet, market.Selections[0]);
+                Tick(multiBet, market.Selections[1]);
+                // Dutching takes each ticked runner's back price and splits the total by 1/odd.
+                Assert.Equal(3.4, market.Selections[0].Odd);
+                Assert.Equal(5.7, Math.Round(market.Selections[0].Stake, 2));
+                Assert.Equal(4.3, Math.Round(market.Selections[1].Stake, 2));
+                app.Ui(() => AppFixture.Call(multiBet, "betButton_Click", null, EventArgs.Empty));
+
+                List<Order> placed = null;
+                Assert.True(AppFixture.WaitFor(() => (placed = Orders(Race)).Count == before + 2), "two orders were not placed");
+                Assert.All(placed.Skip(before), o => Assert.Equal(Side.BACK, o.Side));
+                Assert.Equal(new[] { 4.3, 5.7 }, placed.Skip(before).Select(o => o.Size).OrderBy(s => s));
+
+                // Reset clears the ticks, prices and stakes.
+                app.Ui(() => AppFixture.Call(multiBet, "cleanButton_Click", null, EventArgs.Empty));
+                Assert.All(market.Selections, s => Assert.Null(s.Odd));
+                Assert.All(market.Selections, s => Assert.Equal(0, s.Stake));
+            }
+            finally
+            {
+                CloseMarket(Race);
+            }
+            AssertNoViewErrors(errors);
+        }
+
+        /// <summary>
+        /// Runners at 2, 4 and 5 (book 95%) with 100 entered, commission off. Dutching backs them
+        /// for an equal return; bookmaking lays them, the total being the largest liability or the
+        /// profit if none of them wins.
+        /// </summary>
+        [Theory]
+        [InlineData("dutchLabel_Click", "stakeLabel_Click", 52.63, 26.32, 21.05)]
+        [InlineData("dutchLabel_Click", "profitLabel_Click", 1000, 500, 400)]
+        [InlineData("bookLabel_Click", "stakeLabel_Click", 62.5, 31.25, 25)]
+        [InlineData("bookLabel_Click", "profitLabel_Click", 52.63, 26.32, 21.05)]
+        public void MultiBetStakesForATotalStakeOrATargetProfit(string mode, string stakeType, double stake2, double stake4, double stake5)
+        {
+            app.StartSession();
+            string errors = AppFixture.Errors();
+            Market market = OpenMarket(Race);
+            bool commission = app.Main.BetDefinition.BetfairCommission;
+            try
+            {
+                app.Main.BetDefinition.BetfairCommission = false;
+                UCMultiBet multiBet = ShowMultiBet();
+                app.Ui(() => AppFixture.Call(multiBet, mode, null, EventArgs.Empty));
+                app.Ui(() => AppFixture.Call(multiBet, stakeType, null, EventArgs.Empty));
+                app.Ui(() => AppFixture.Get<TextBox>(multiBet, "stakeTextBox").Text = "100");
+
+                double[] odds = { 2, 4, 5 };
+                for (int i = 0; i < odds.Length; i++)
+                {
+                    Tick(multiBet, market.Selections[i]);
+                    SetOdd(multiBet, market.Selections[i], odds[i]);
+                }
+
+                Assert.Equal(new[] { stake2, stake4, stake5 }, market.Selections.Take(3).Select(s => Math.Round(s.Stake, 2)));
+                Assert.Equal(0.95.ToString("P"), app.Ui(() => AppFixture.Get<Label>(multiBet, "oddLabel").Text));
+                double total = stake2 + stake4 + stake5;
+                if (mode == "dutchLabel_Click")
+                {
+                    // Any ticked runner returns the same profit; an unticked winner loses it all.
+                    Assert.Equal(Math.Round(stake2 * 2 - total, 1), Math.Round(market.Selections[2].ProfitWhatIf, 1));
+                    Assert.Equal(-total, Math.Round(market.Selections[5].ProfitWhatIf, 2), 1);
+                }
+                else
+                {
+                    // An unticked winner leaves every lay stake won.
+                    Assert.Equal(total, Math.Round(market.Selections[5].ProfitWhatIf, 2), 1);
+                }
+            }
+            finally
+            {
+                app.Main.BetDefinition.BetfairCommission = commission;
+                CloseMarket(Race);
+            }
+            AssertNoViewErrors(errors);
+        }
+
+        private UCMultiBet ShowMultiBet()
+        {
+            var info = app.Main.ucSidebar.ucMarketInfo;
+            app.Ui(() => AppFixture.Call(info, "viewButton_Click", AppFixture.Get(info, "multiButton"), EventArgs.Empty));
+            UCMultiBet multiBet = AppFixture.Get<UCMultiBet>(AppFixture.Get(app.Main, "ucDetail"), "ucMultiBet");
+            Assert.True(AppFixture.WaitFor(() => app.Ui(() => multiBet.Visible && Items(multiBet).Count() == app.Main.CurrentMarket.Selections.Count)), "the multi-bet view did not show");
+            return multiBet;
+        }
+
+        private static IEnumerable<UCMultiBetItem> Items(UCMultiBet multiBet)
+        {
+            return AppFixture.Get<Control>(multiBet, "contentPanel").Controls.OfType<UCMultiBetItem>();
+        }
+
+        private UCMultiBetItem Item(UCMultiBet multiBet, Selection selection)
+        {
+            return app.Ui(() => Items(multiBet).First(i => AppFixture.Get(i, "selection") == selection));
+        }
+
+        private void Tick(UCMultiBet multiBet, Selection selection)
+        {
+            UCMultiBetItem item = Item(multiBet, selection);
+            app.Ui(() =>
+            {
+                AppFixture.Get<CheckBox>(item, "selectCheckBox").Checked = true;
+                AppFixture.Call(item, "selectCheckBox_Click", null, EventArgs.Empty);
+            });
+        }
+
+        /// <summary>
+        /// Overrides the runner's price with the row's odds spinner.
+        /// </summary>
+        private void SetOdd(UCMultiBet multiBet, Selection selection, double odd)
+        {
+            UCMultiBetItem item = Item(multiBet, selection);
+            app.Ui(() =>
+            {
+                var spinner = AppFixture.Get<DomainUpDown>(item, "oddsDomainUpDown");
+                spinner.SelectedIndex = AppFixture.Get<System.Collections.ArrayList>(item, "odds").IndexOf(odd);
+            });
+            Assert.Equal(odd, selection.Odd);
+        }
+
+        private List<Order> Orders(string marketId)
+        {
+            var client = app.Main.BetfairClient;
+            var result = client.BeginListMarketBook(new HashSet<string> { marketId }, null, OrderProjection.ALL, MatchProjection.NO_ROLLUP, "GBP", false, null, null);
+            return client.EndListMarketBook(result).SelectMany(b => b.Runners).Where(r => r.Orders != null).SelectMany(r => r.Orders).OrderBy(o => o.PlacedDate).ThenBy(o => o.BetId).ToList();
+        }
+
+        private static void AssertNoViewErrors(string before)
+        {
+            string errors = AppFixture.Errors().Substring(before.Length);
+            Assert.DoesNotContain(ViewClasses, c => errors.Contains(c));
+        }
+
+        private Market OpenMarket(string marketId)
+        {
+            app.Ui(() => app.Main.GetMarketAsyncRequest(marketId, "UK"));
+            Market market = null;
+            Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get(app.Main, "markets") != null && (market = app.Main.CurrentMarket) != null && market.Id == marketId
+                && AppFixture.Get<Control>(app.Main, "ucDetail").Visible && market.Selections.All(s => s.BackOdd.HasValue || s.LayOdd.HasValue))), "the market did not open");
+            return market;
+        }
+
+        private void CloseMarket(string marketId)
+        {
+            app.Ui(() =>
+            {
+                var panel = AppFixture.Get<Control>(app.Main.ucMenu, "marketsPanel");
+                var button = panel.Controls.OfType<UCMarketButton>().FirstOrDefault(b => b.MarketId == marketId);
+                if (button != null)
+                    app.Main.ucMenu.RemoveMarket(button);
+            });
+            Assert.True(AppFixture.WaitFor(() => app.Ui(() => app.Main.ucHome.Visible)), "the home view did not return");
+        }
+    }
+}
