@@ -23,6 +23,9 @@ namespace CALTADEX.WindowsApp.Tests
         public ViewsTests(AppFixture app)
         {
             this.app = app;
+            // Code run through Ui(...) keeps the caller's culture; the program's threads have
+            // the application's.
+            Util.CultureManager.SetCurrentThreadCulture();
         }
 
         [Fact]
@@ -96,7 +99,7 @@ namespace CALTADEX.WindowsApp.Tests
                 }
 
                 Assert.Equal(new[] { stake2, stake4, stake5 }, market.Selections.Take(3).Select(s => Math.Round(s.Stake, 2)));
-                Assert.Equal(0.95.ToString("P"), app.Ui(() => AppFixture.Get<Label>(multiBet, "oddLabel").Text));
+                Assert.Equal(app.Ui(() => 0.95.ToString("P")), app.Ui(() => AppFixture.Get<Label>(multiBet, "oddLabel").Text));
                 double total = stake2 + stake4 + stake5;
                 if (mode == "dutchLabel_Click")
                 {
@@ -113,6 +116,72 @@ namespace CALTADEX.WindowsApp.Tests
             finally
             {
                 app.Main.BetDefinition.BetfairCommission = commission;
+                CloseMarket(Race);
+            }
+            AssertNoViewErrors(errors);
+        }
+
+        [Fact]
+        public void BankViewShowsATilePerRunnerAndBacksOrLaysTheCurrentStake()
+        {
+            app.StartSession();
+            string errors = AppFixture.Errors();
+            int view = Properties.Settings.Default.ViewDefaultSetting;
+            double currentStake = app.Main.BetDefinition.CurrentStake;
+            Properties.Settings.Default.ViewDefaultSetting = 4;
+            Market market;
+            try
+            {
+                market = OpenMarket(Race);
+            }
+            finally
+            {
+                Properties.Settings.Default.ViewDefaultSetting = view;
+            }
+            try
+            {
+                // Home and back to the market's tab: the tiles are built again on the prices the
+                // market has by then.
+                Control bank = AppFixture.Get<Control>(AppFixture.Get(app.Main, "ucDetail"), "ucBank");
+                Func<List<UCBankItem>> shown = () => app.Ui(() => bank.Visible ? AppFixture.Get<Control>(bank, "contentPanel").Controls.OfType<UCBankItem>().ToList() : new List<UCBankItem>());
+                List<UCBankItem> tiles = null;
+                Assert.True(AppFixture.WaitFor(() => shown().Count == market.Selections.Count), "the bank view did not show");
+                UCBankItem first = shown()[0];
+                app.Ui(() =>
+                {
+                    AppFixture.Call(app.Main.ucMenu, "market_Click", AppFixture.Get<Control>(app.Main.ucMenu, "menuPanel").Controls.Cast<Control>().First(c => c.Tag.ToString() == "0"), EventArgs.Empty);
+                    AppFixture.Call(app.Main.ucMenu, "ucMarketButton_Click", MarketButton(Race), EventArgs.Empty);
+                });
+                Assert.True(AppFixture.WaitFor(() => (tiles = shown()).Count == market.Selections.Count && !tiles.Contains(first)), "the bank view did not show again");
+                UCBankItem tile = tiles.First(t => AppFixture.Get(t, "selection") == market.Selections[0]);
+
+                // Probability of the best back price; overround: the money offered to back and
+                // to lay over the three best prices, as shares of both (as the exchange has them now).
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Label>(tile, "probLabel").Text == (1 / 3.4).ToString("0.0%"))), "the tile's probability");
+                ExchangePrices book = Book(Race, market.Selections[0].Id);
+                double offeredBack = book.AvailableToBack.OrderByDescending(p => p.Price).Take(3).Sum(p => p.Size);
+                double offeredLay = book.AvailableToLay.OrderBy(p => p.Price).Take(3).Sum(p => p.Size);
+                Assert.Equal((offeredBack / (offeredBack + offeredLay)).ToString("P"), app.Ui(() => AppFixture.Get<Label>(tile, "backOverroundLabel").Text));
+                Assert.Equal((offeredLay / (offeredBack + offeredLay)).ToString("P"), app.Ui(() => AppFixture.Get<Label>(tile, "layOverroundLabel").Text));
+                Assert.True(app.Ui(() => AppFixture.Get<Label>(tile, "nameLabel").Text.Contains("Silver Harbour")));
+
+                double stake = 10;
+                app.Main.BetDefinition.CurrentStake = stake;
+                int before = Orders(Race).Count;
+                app.Ui(() => AppFixture.Call(tile, "action_Click", AppFixture.Get(tile, "putPictureBox"), EventArgs.Empty));
+                app.Ui(() => AppFixture.Call(tile, "action_Click", AppFixture.Get(tile, "callPictureBox"), EventArgs.Empty));
+
+                List<Order> placed = null;
+                Assert.True(AppFixture.WaitFor(() => (placed = Orders(Race)).Count == before + 2), "two orders were not placed");
+                Order back = placed.Skip(before).Single(o => o.Side == Side.BACK);
+                Order lay = placed.Skip(before).Single(o => o.Side == Side.LAY);
+                Assert.Equal(new[] { 3.4, stake }, new[] { back.Price, back.Size });
+                // The lay risks the current stake.
+                Assert.Equal(new[] { 3.45, Math.Round(stake / 2.45, 2) }, new[] { lay.Price, lay.Size });
+            }
+            finally
+            {
+                app.Main.BetDefinition.CurrentStake = currentStake;
                 CloseMarket(Race);
             }
             AssertNoViewErrors(errors);
@@ -168,6 +237,14 @@ namespace CALTADEX.WindowsApp.Tests
             return client.EndListMarketBook(result).SelectMany(b => b.Runners).Where(r => r.Orders != null).SelectMany(r => r.Orders).OrderBy(o => o.PlacedDate).ThenBy(o => o.BetId).ToList();
         }
 
+        private ExchangePrices Book(string marketId, long selectionId)
+        {
+            var client = app.Main.BetfairClient;
+            var projection = new PriceProjection { PriceData = new HashSet<PriceData> { PriceData.EX_ALL_OFFERS } };
+            var result = client.BeginListMarketBook(new HashSet<string> { marketId }, projection, OrderProjection.ALL, MatchProjection.NO_ROLLUP, "GBP", false, null, null);
+            return client.EndListMarketBook(result).SelectMany(b => b.Runners).First(r => r.SelectionId == selectionId).ExchangePrices;
+        }
+
         private static void AssertNoViewErrors(string before)
         {
             string errors = AppFixture.Errors().Substring(before.Length);
@@ -183,12 +260,16 @@ namespace CALTADEX.WindowsApp.Tests
             return market;
         }
 
+        private UCMarketButton MarketButton(string marketId)
+        {
+            return AppFixture.Get<Control>(app.Main.ucMenu, "marketsPanel").Controls.OfType<UCMarketButton>().FirstOrDefault(b => b.MarketId == marketId);
+        }
+
         private void CloseMarket(string marketId)
         {
             app.Ui(() =>
             {
-                var panel = AppFixture.Get<Control>(app.Main.ucMenu, "marketsPanel");
-                var button = panel.Controls.OfType<UCMarketButton>().FirstOrDefault(b => b.MarketId == marketId);
+                var button = MarketButton(marketId);
                 if (button != null)
                     app.Main.ucMenu.RemoveMarket(button);
             });
