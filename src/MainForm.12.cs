@@ -378,7 +378,7 @@ namespace CALTADEX.WindowsApp
                                     bb = (bb * step) + (sel.ChartData.Last().EMA * (1 - step));
                                 }
 
-                                // Every EMA below is seeded from the previous sample's stored EMA,
+                                // Every EMA below is seeded from the previous sample's stored EMA (the signal from its stored signal),
                                 // or from 0 when there is no history yet.
                                 var AntEMA = sel.ChartData != null && sel.ChartData.Count > 0 ? sel.ChartData.Last().EMA : 0;
 
@@ -386,7 +386,7 @@ namespace CALTADEX.WindowsApp
                                 var EMA26 = EMA(sel.BackOdd != null ? (double)sel.BackOdd : Convert.ToDouble(1.01), 26, AntEMA);
                                 var MACD = EMA12 - EMA26;
 
-                                var sinal = EMA(MACD, 9, AntEMA);
+                                var sinal = EMA(MACD, 9, sel.ChartData != null && sel.ChartData.Count > 0 ? sel.ChartData.Last().RedMACD : 0);
                                 var historia = MACD - sinal;
 
 
@@ -403,13 +403,13 @@ namespace CALTADEX.WindowsApp
                                     var closer = sel.BackOdd != null ? (double)sel.BackOdd : Convert.ToDouble(1.01);
                                     if (closer > sel.ChartData.Last().BackOdd)
                                     {
-                                        UpWin = Math.Abs((sel.ChartData.Last().RSIWin * 13) + (closer - sel.ChartData.Last().BackOdd) / 14);
+                                        UpWin = Math.Abs((sel.ChartData.Last().RSIWin * 13) + (closer - sel.ChartData.Last().BackOdd)) / 14;
                                         DownLoss = sel.ChartData.Last().RSILoss;
                                     }
                                     else if (closer < sel.ChartData.Last().BackOdd)
                                     {
                                         UpWin = sel.ChartData.Last().RSIWin;
-                                        DownLoss = Math.Abs((sel.ChartData.Last().RSILoss * 13) + (closer - sel.ChartData.Last().BackOdd) / 14);
+                                        DownLoss = Math.Abs((sel.ChartData.Last().RSILoss * 13) - (closer - sel.ChartData.Last().BackOdd)) / 14;
                                     }
                                     else
                                     {

@@ -187,6 +187,86 @@ namespace CALTADEX.WindowsApp.Tests
             AssertNoViewErrors(errors);
         }
 
+        /// <summary>
+        /// chartCallback's once-a-second sample, fed a known back price series: the moving
+        /// average with Bollinger bands (two population deviations), the EMA whose weight is
+        /// 2/(samples+1), MACD (EMA12 - EMA26 seeded from the last EMA) with its 9-step signal,
+        /// and RSI with Wilder's 14-step smoothing of gains and losses.
+        /// </summary>
+        [Fact]
+        public void ChartCallbackComputesTheIndicatorSeries()
+        {
+            app.StartSession();
+            var market = new Market("1.999", "7", "1", "Test", "Test", "Test", "1", "WIN", DateTime.Now, "UK", false, false, false, MarketBettingType.ODDS, string.Empty);
+            market.StartMarket(app.Main);
+            var selection = new Selection(1, market.Id, "Runner", 0, "7", false, null, "UK");
+            market.Selections.Add(selection);
+            var markets = new Util.SyncBindingList<Market> { market };
+            var timer = AppFixture.Get<System.Threading.Timer>(app.Main, "chartTimer");
+            object saved = AppFixture.Get(app.Main, "markets");
+            double[] prices = { 2.0, 2.2, 2.1, 2.3 };
+            try
+            {
+                SetField(app.Main, "markets", markets);
+                timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+                foreach (double price in prices)
+                {
+                    selection.BackOdd = price;
+                    selection.LayOdd = price + 0.02;
+                    AppFixture.Call(app.Main, "chartCallback", (object)null);
+                    timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+                }
+            }
+            finally
+            {
+                SetField(app.Main, "markets", saved);
+                timer.Change(1000, System.Threading.Timeout.Infinite);
+            }
+
+            List<ChartData> data = selection.ChartData;
+            Assert.Equal(prices, data.Select(d => d.BackOdd));
+            ChartData last = data.Last();
+            double mean = prices.Average();
+            double deviation = Math.Sqrt(prices.Sum(p => (p - mean) * (p - mean)) / prices.Length);
+            Assert.Equal(mean, last.AvgMovel, 6);
+            Assert.Equal(mean + 2 * deviation, last.MaxBollinger, 6);
+            Assert.Equal(mean - 2 * deviation, last.MinBollinger, 6);
+
+            double ema = prices[0], signal = 0;
+            for (int i = 0; i < prices.Length; i++)
+            {
+                double previous = i == 0 ? 0 : ema;
+                if (i > 0)
+                    ema = prices[i] * 2 / (i + 1) + ema * (1 - 2d / (i + 1));
+                double macd = prices[i] * 2 / 13 + previous * 11 / 13 - (prices[i] * 2 / 27 + previous * 25 / 27);
+                signal = macd * 2 / 10 + signal * 8 / 10;
+                Assert.Equal(ema, data[i].EMA, 6);
+                Assert.Equal(macd, data[i].BlackMACD, 6);
+                Assert.Equal(signal, data[i].RedMACD, 6);
+                Assert.Equal(macd - signal, data[i].BarsMACD, 6);
+            }
+
+            // Gains 0.2 and 0.2, a loss of 0.1: 0.2/14 then (0.2/14 * 13 + 0.2)/14 against 0.1/14.
+            double gain = (0.2 / 14 * 13 + 0.2) / 14, loss = 0.1 / 14;
+            Assert.Equal(new[] { 0, 100, 100 - 100 / (1 + 2d), 100 - 100 / (1 + gain / loss) }.Select(r => Math.Round(r, 6)), data.Select(d => Math.Round(d.RSI, 6)));
+
+            // One candle so far: opened at the first price, its range and its last price.
+            ChartData candle = selection.ChartCandlestick.Single();
+            Assert.Equal(new[] { 2.0, 2.3, 2.0, 2.3 }, new[] { candle.Open, candle.High, candle.Low, candle.Close });
+        }
+
+        private static void SetField(object target, string name, object value)
+        {
+            Type type = target.GetType();
+            System.Reflection.FieldInfo field = null;
+            while (field == null && type != null)
+            {
+                field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                type = type.BaseType;
+            }
+            field.SetValue(target, value);
+        }
+
         private UCMultiBet ShowMultiBet()
         {
             var info = app.Main.ucSidebar.ucMarketInfo;
