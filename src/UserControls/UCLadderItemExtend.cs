@@ -762,6 +762,12 @@ namespace CALTADEX.WindowsApp.UserControls {
       int adjustIndex = selectionIndex - ladderDataGridView.DisplayedRowCount(true) / 2;
       if (adjustIndex < 0) adjustIndex = 0;
       ladderDataGridView.FirstDisplayedScrollingRowIndex = adjustIndex;
+      // Mono's grid only stores FirstDisplayedScrollingRowIndex; making the first and then the
+      // last row of that view current scrolls the grid there.
+      int lastIndex = Math.Min(ladderDataGridView.Rows.Count - 1, adjustIndex + ladderDataGridView.DisplayedRowCount(false) - 1);
+      ladderDataGridView.CurrentCell = ladderDataGridView.Rows[adjustIndex].Cells["Back"];
+      ladderDataGridView.CurrentCell = ladderDataGridView.Rows[lastIndex].Cells["Back"];
+      ladderDataGridView.ClearSelection();
     }
 
     private void ladderDataGridView_CellPainting_1(object sender, DataGridViewCellPaintingEventArgs e) {

@@ -44,6 +44,8 @@ namespace CALTADEX.WindowsApp.UserControls
 
                 if (this.market != null && this.market.Selections != null && this.market.Selections.Count > 0)
                 {
+                    // One series per runner: the tab renders again each time it is chosen.
+                    graphChart.Series.Clear();
                     foreach (Selection selection in this.market.Selections)
                     {
                         Series series = new Series(selection.Name);

@@ -187,6 +187,77 @@ namespace CALTADEX.WindowsApp.Tests
             AssertNoViewErrors(errors);
         }
 
+        [Fact]
+        public void ChartViewBetsFromItsLadderMovesABetByDragAndSwitchesCharts()
+        {
+            app.StartSession();
+            string errors = AppFixture.Errors();
+            Market market = OpenMarket(Race);
+            bool ladderStakes = app.Main.BetDefinition.LadderStakes;
+            bool confirm = app.Main.BetDefinition.ConfirmBet;
+            try
+            {
+                var info = app.Main.ucSidebar.ucMarketInfo;
+                app.Ui(() => AppFixture.Call(info, "viewButton_Click", AppFixture.Get(info, "chartButton"), EventArgs.Empty));
+                UCChart chart = AppFixture.Get<UCChart>(AppFixture.Get(app.Main, "ucDetail"), "ucChart");
+                Selection selection = market.Selections[0];
+                UCLadderItemExtend ladder = AppFixture.Get<UCLadderItemExtend>(chart, "ucLadderItem");
+                DataGridView grid = AppFixture.Get<DataGridView>(ladder, "ladderDataGridView");
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => chart.Visible && grid.DataSource == selection.LadderData)), "the chart view did not show");
+
+                // The ladder is centred on the last traded price.
+                int row = app.Ui(() => BetfairService.BetfairOdds.Count - 1 - BetfairService.GetOddIndex(3.5));
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() =>
+                {
+                    var middle = grid.HitTest(grid.Width / 2, grid.ColumnHeadersHeight + grid.DisplayRectangle.Height / 2);
+                    return Math.Abs(middle.RowIndex - row) <= 2;
+                })), "the ladder is not centred");
+
+                // A stake button sets the ladder's stake; a click in the Back column backs it.
+                app.Main.BetDefinition.LadderStakes = true;
+                app.Main.BetDefinition.ConfirmBet = false;
+                app.Ui(() => AppFixture.Call(ladder, "stakeButton_Click", AppFixture.Get(ladder, "stake3Button"), EventArgs.Empty));
+                int before = Orders(Race).Count;
+                app.Ui(() => AppFixture.Call(ladder, "ladderDataGridView_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["Back"].Index, row)));
+                List<Order> placed = null;
+                Assert.True(AppFixture.WaitFor(() => (placed = Orders(Race)).Count == before + 1), "the ladder's bet was not placed");
+                Assert.Equal(new[] { 3.5, 5 }, new[] { placed.Last().Price, placed.Last().Size });
+
+                // Dragging the unmatched bet from its Matched cell to another row moves it there.
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.UnmatchedBets.Any(b => b.SelectionId == selection.Id && b.Odd == 3.5))), "the bet is not shown unmatched");
+                List<Bet> bets = app.Ui(() => market.UnmatchedBets.Where(b => b.SelectionId == selection.Id && b.Odd == 3.5).ToList());
+                int target = row - 2;
+                app.Ui(() =>
+                {
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns["Matched"].Index, target, false);
+                    Cursor.Position = grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    var data = new DataObject(bets);
+                    AppFixture.Call(ladder, "ladderDataGridView_DragDrop", grid, new DragEventArgs(data, 0, Cursor.Position.X, Cursor.Position.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+                });
+                double moved = (double)BetfairService.BetfairOdds[BetfairService.BetfairOdds.Count - 1 - target];
+                Assert.True(AppFixture.WaitFor(() => Orders(Race).Any(o => o.Price == moved && o.Size == 5 && o.Status == OrderStatus.EXECUTABLE)), "the bet was not moved");
+                Assert.True(AppFixture.WaitFor(() => Orders(Race).Where(o => o.Price == 3.5).All(o => o.Status == OrderStatus.EXECUTION_COMPLETE)), "the bet was not taken from its old price");
+
+                // The chart tabs: selection chart, market chart, candlestick; chart 2 and trader chart.
+                foreach (var tab in new[] { new[] { "marketChartLabel", "ucLiveGraph" }, new[] { "candlestickChartLabel", "ucWelvonorGraph3" }, new[] { "welvonorChartLabel", "ucWelvonorGraph" }, new[] { "tradeChartLabel", "ucTraderChart" }, new[] { "welvonorChart2Label", "ucWelvonorGraph2" } })
+                {
+                    app.Ui(() => AppFixture.Call(chart, tab[0] + "_Click", null, EventArgs.Empty));
+                    Assert.True(app.Ui(() => AppFixture.Get<Control>(chart, tab[1]).Visible), tab[1] + " is not shown");
+                }
+                // The market chart, chosen twice, has one line per runner.
+                app.Ui(() => AppFixture.Call(chart, "marketChartLabel_Click", null, EventArgs.Empty));
+                var marketChart = AppFixture.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(AppFixture.Get(chart, "ucLiveGraph"), "graphChart");
+                Assert.Equal(market.Selections.Select(s => s.Name), app.Ui(() => marketChart.Series.Select(s => s.Name).ToList()));
+            }
+            finally
+            {
+                app.Main.BetDefinition.LadderStakes = ladderStakes;
+                app.Main.BetDefinition.ConfirmBet = confirm;
+                CloseMarket(Race);
+            }
+            AssertNoViewErrors(errors);
+        }
+
         /// <summary>
         /// chartCallback's once-a-second sample, fed a known back price series: the moving
         /// average with Bollinger bands (two population deviations), the EMA whose weight is
