@@ -344,7 +344,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.marketsContextMenuStrip.Show(typeImageButton, typeImageButton.PointToClient(Cursor.Position));
 
             MarketFilter marketFilter = new MarketFilter() { EventIds = new HashSet<String>() { eventId } };
-            HashSet<MarketProjection> marketProjection = new HashSet<MarketProjection>() { MarketProjection.MARKET_START_TIME };
+            HashSet<MarketProjection> marketProjection = new HashSet<MarketProjection>() { MarketProjection.MARKET_START_TIME, MarketProjection.MARKET_DESCRIPTION };
             return ((MainForm)this.ParentForm).BetfairClient.BeginListMarketCatalogue(marketFilter, marketProjection, MarketSort.FIRST_TO_START, isAUSWallet, new AsyncCallback(this.ListMarketCatalogueAsyncCallback), startDate);
 
         }

@@ -112,6 +112,10 @@ namespace CALTADEX.WindowsApp.UserControls
         public UCSoccerTitle()
         {
             InitializeComponent();
+
+            // Created stopped and with no period, so it only fires when Change is called; each pass
+            // arms the next one. Created here, not in Load, so Locked works before the first show.
+            this.liveScoresTimer = new System.Threading.Timer(new TimerCallback(this.liveScoresCallback), null, Timeout.Infinite, Timeout.Infinite);
         }
 
         #endregion
@@ -119,14 +123,10 @@ namespace CALTADEX.WindowsApp.UserControls
         #region Events Handlers
 
         /// <summary>
-        /// The timer is created stopped and with no period, so it only fires when Change is called.
-        /// Each pass arms the next one. The control stays locked, with no rescheduling, until
-        /// Render is called.
+        /// The control stays locked, with no rescheduling, until Render is called.
         /// </summary>
         private void UCSoccerTitle_Load(object sender, EventArgs e)
         {
-            this.liveScoresTimer = new System.Threading.Timer(new TimerCallback(this.liveScoresCallback), null, Timeout.Infinite, Timeout.Infinite);
-
             this.isLocked = true;
         }
 
