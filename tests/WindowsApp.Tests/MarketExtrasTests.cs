@@ -119,8 +119,8 @@ namespace CALTADEX.WindowsApp.Tests
         {
             try
             {
-                // In play: the feed's goals and minute; not started (status is the kick-off time):
-                // the score stays "v" and the minute "-".
+                // In play: the feed's goals and minute ("HT"/"FT" as they come); not started (the
+                // status is the kick-off time): the score stays "v" and the minute "-".
                 foreach (string marketId in new[] { "1.100000001", "1.100000003" })
                 {
                     Betfair.Market market = this.Open(marketId, () => this.Soccer);
@@ -132,23 +132,16 @@ namespace CALTADEX.WindowsApp.Tests
                     XmlDocument document = new XmlDocument();
                     document.LoadXml(xml);
                     XmlElement match = (XmlElement)document.SelectSingleNode("/scores/category/matches/match[@id=" + market.ScoreId + "]");
+                    string status = match.GetAttribute("status");
                     int minute;
-                    bool started = int.TryParse(match.GetAttribute("status"), out minute);
+                    int.TryParse(status, out minute);
+                    string expected = minute > 0 ? minute + "'" : status == "HT" || status == "FT" ? status : "-";
 
-                    string score = app.Ui(() => Field<Label>(title, "scoreLabel").Text);
-                    string time = app.Ui(() => Field<Label>(title, "timeElapsedLabel").Text);
-                    if (started)
-                    {
-                        Assert.Equal(match["localteam"].GetAttribute("goals") + " - " + match["visitorteam"].GetAttribute("goals"), score);
-                        Assert.Equal(minute + "'", time);
-                        Assert.Equal(match.SelectNodes("events/event").Count, app.Ui(() => market.ScoreDetails.Count));
+                    Assert.Equal(expected, app.Ui(() => Field<Label>(title, "timeElapsedLabel").Text));
+                    Assert.Equal(expected == "-" ? "v" : match["localteam"].GetAttribute("goals") + " - " + match["visitorteam"].GetAttribute("goals"), app.Ui(() => Field<Label>(title, "scoreLabel").Text));
+                    Assert.Equal(match.SelectNodes("events/event").Count, app.Ui(() => market.ScoreDetails.Count));
+                    if (minute > 0 && minute <= 45)
                         Assert.Equal(minute * app.Ui(() => Field<Control>(title, "firstHalfTimelineEmptyPanel").Width) / 45, app.Ui(() => Field<Control>(title, "firstHalfTimelineLabel").Width));
-                    }
-                    else
-                    {
-                        Assert.Equal("v", score);
-                        Assert.Equal("-", time);
-                    }
                 }
                 this.AssertNoErrors();
             }
