@@ -24,6 +24,7 @@ namespace CALTADEX.WindowsApp.Tests
         private const int Row = 0;
         private readonly AppFixture app;
         private readonly int pricesInterval = Properties.Settings.Default.PricesIntervalSetting;
+        private readonly object[] settings;
 
         public BettingTests(AppFixture app)
         {
@@ -31,6 +32,17 @@ namespace CALTADEX.WindowsApp.Tests
             // Prices, and with them the bets, are read in four times a second, to keep the
             // tests short.
             Properties.Settings.Default.PricesIntervalSetting = 250;
+            // The bet settings the tests count on, as a new installation has them.
+            BetDefinition bets = app.Main.BetDefinition;
+            this.settings = new object[] { bets.CurrentStake, bets.BetStakingMode, bets.ConfirmBet, bets.RightClickBet, bets.TickOffset, bets.StopLoss, bets.BetPersistence };
+            app.Ui(() =>
+            {
+                bets.CurrentStake = 2;
+                bets.BetStakingMode = Util.StakingMode.STAKE;
+                bets.ConfirmBet = bets.RightClickBet = false;
+                bets.TickOffset = bets.StopLoss = 0;
+                bets.BetPersistence = PersistenceType.LAPSE;
+            });
             // Code run through Invoke may take the calling thread's culture: the test thread uses
             // the program's, as its own threads do.
             Util.CultureManager.SetCurrentThreadCulture();
@@ -39,6 +51,17 @@ namespace CALTADEX.WindowsApp.Tests
         public void Dispose()
         {
             Properties.Settings.Default.PricesIntervalSetting = this.pricesInterval;
+            BetDefinition bets = app.Main.BetDefinition;
+            app.Ui(() =>
+            {
+                bets.CurrentStake = (double)settings[0];
+                bets.BetStakingMode = (Util.StakingMode)settings[1];
+                bets.ConfirmBet = (bool)settings[2];
+                bets.RightClickBet = (bool)settings[3];
+                bets.TickOffset = (int)settings[4];
+                bets.StopLoss = (int)settings[5];
+                bets.BetPersistence = (PersistenceType)settings[6];
+            });
         }
 
         [Fact]
@@ -54,7 +77,7 @@ namespace CALTADEX.WindowsApp.Tests
                 int backBets = app.Ui(() => market.BetsBack.Count);
 
                 Click(Row, "SelectionBackOdd", MouseButtons.Left);
-                Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.BetsBack.Count > backBets && s.LevelStake < 0)), "the back bet was not matched");
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.BetsBack.Count > backBets && Math.Abs(s.LevelStake - OpenStake(market)) < 0.001)), "the back bet was not matched");
                 double[] afterBack = Profits(market);
                 Assert.Equal(before[0] + 2 * (back - 1), afterBack[0], 2);
                 Assert.Equal(before[1] - 2, afterBack[1], 2);
@@ -387,6 +410,14 @@ namespace CALTADEX.WindowsApp.Tests
             TL.BetfairAPI.Client client = app.Main.BetfairClient;
             IAsyncResult result = client.BeginListMarketBook(new HashSet<string> { MarketId }, new PriceProjection { PriceData = new HashSet<PriceData> { PriceData.EX_BEST_OFFERS } }, OrderProjection.ALL, MatchProjection.NO_ROLLUP, "GBP", false, null, null);
             return client.EndListMarketBook(result).First();
+        }
+
+        /// <summary>
+        /// Laid less backed on the runner: what its Level column offers to close.
+        /// </summary>
+        private double OpenStake(Market market)
+        {
+            return Math.Round(market.BetsLay.Where(l => l.SelectionId == Tottenham).Sum(l => l.Stake) - market.BetsBack.Where(l => l.SelectionId == Tottenham).Sum(l => l.Stake), 2);
         }
 
         private double[] Profits(Market market)
