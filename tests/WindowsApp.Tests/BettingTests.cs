@@ -317,6 +317,10 @@ namespace CALTADEX.WindowsApp.Tests
                 app.Ui(() => app.Main.CancelBetAsyncRequest(new List<Bet> { bet }));
                 Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.UnmatchedBets.Count == 0)), "the practice bet was not cancelled");
                 Assert.Equal(count, Orders().Count);
+
+                // Back in real mode, the practice bets are gone and the real ones read in again.
+                TrainingMode(false);
+                Assert.True(AppFixture.WaitFor(() => Reconciled(market)), "the real bets were not read in again");
             }
             finally
             {
@@ -386,6 +390,7 @@ namespace CALTADEX.WindowsApp.Tests
         private Market OpenMarket()
         {
             app.StartSession();
+            TrainingMode(false);
             app.Ui(() => app.Main.GetMarketAsyncRequest(MarketId, "UK"));
             Market market = null;
             Assert.True(AppFixture.WaitFor(() => (market = app.Ui(() => AppFixture.Get(app.Main, "markets") == null ? null : app.Main.CurrentMarket)) != null && market.Id == MarketId && app.Ui(() => Grid.Visible)), "the market did not open");
