@@ -101,7 +101,8 @@ namespace CALTADEX.WindowsApp.Betfair
 
         public string BetTypeText
         {
-            get { return this.Side == Side.BACK ? MainFormStrings.BackBet : MainFormStrings.LayBet; }
+            // The unmatched-bets panel colours its rows by this text ("BACK" or "LAY").
+            get { return this.Side.ToString(); }
         }
 
         public string OddText

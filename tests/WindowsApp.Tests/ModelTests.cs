@@ -121,7 +121,7 @@ namespace CALTADEX.WindowsApp.Tests
         public void BetTextsFollowSideAndOddsFormat()
         {
             Bet bet = new Bet("1", "0", "1.1", 47972, Side.LAY, 2.5, 10, false, DateTime.Now, PersistenceType.LAPSE, 0, true, "UK");
-            Assert.Equal(MainFormStrings.LayBet, bet.BetTypeText);
+            Assert.Equal("LAY", bet.BetTypeText);
             Assert.Equal("3/2", bet.OddText);
             Bet followUp = new Bet("2", "0", "1.1", 47972, Side.BACK, 2.5, 10, false, DateTime.Now, PersistenceType.LAPSE, 0, "1|7", false, "UK");
             Assert.Equal("1|7", followUp.OriginalBet);
