@@ -128,10 +128,10 @@ namespace CALTADEX.WindowsApp
             {
                 if (ucDetail.Visible && !ucHome.Visible)
                 {
-                    // Ctrl+Tab (key value 9) cycles to the next market, wrapping from the last to
-                    // the first. If the current market is not in the list, IndexOf gives -1 and
-                    // the cycle goes to index 0.
-                    if (e.Modifiers == Keys.Control && e.KeyValue == 9)
+                    // Ctrl+Tab cycles to the next market, wrapping from the last to the first. If
+                    // the current market is not in the list, IndexOf gives -1 and the cycle goes
+                    // to index 0. KeyCode, as Mono's KeyValue includes the modifiers.
+                    if (e.Modifiers == Keys.Control && e.KeyCode == Keys.Tab)
                     {
                         if (markets != null && markets.Count > 1)
                         {
@@ -681,6 +681,7 @@ namespace CALTADEX.WindowsApp
                     ucHome.Refresh();
                     hasLiveScores = true;
                     ucHome.ucLiveNow.Refresh();
+                    ucSidebar.ucActiveMarkets.Refresh();
                     break;
                 case 3:
                     var eventTypes = (IList<EventTypeResult>)e.UserState;

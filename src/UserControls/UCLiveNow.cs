@@ -88,7 +88,9 @@ namespace CALTADEX.WindowsApp.UserControls
             liveNow = new SyncBindingList<Market>(this.ParentForm);
             liveNowDataGridView.DataSource = null;
 
-            liveScoresTimer.Change(Timeout.Infinite, Timeout.Infinite);
+            // A list that was never shown (the home page's) has had no Load and so no timer.
+            if (liveScoresTimer != null)
+                liveScoresTimer.Change(Timeout.Infinite, Timeout.Infinite);
         }
 
         public void Render()
@@ -140,7 +142,8 @@ namespace CALTADEX.WindowsApp.UserControls
                 if (isBind) Refresh();
 
                 // Immediate first poll. Each run re-arms the timer itself, so runs never overlap.
-                liveScoresTimer.Change(0, Timeout.Infinite);
+                if (liveScoresTimer != null)
+                    liveScoresTimer.Change(0, Timeout.Infinite);
             }
             catch (Exception ex)
             {
