@@ -78,9 +78,8 @@ namespace CALTADEX.WindowsApp.UserControls
                 contentPanel.Top = 0;
 
                 int height = 0;
-                // Every child must be a UCMarketTreeNode or the cast throws. The designer's
-                // waitButton is removed only by the Clear in the list overload.
-                foreach (UCMarketTreeNode uc in contentPanel.Controls)
+                // The designer's waitButton stays until the list overload clears it.
+                foreach (UCMarketTreeNode uc in contentPanel.Controls.OfType<UCMarketTreeNode>())
                 {
                     // An id of "0" shows every node collapsed. Any other id shows just the
                     // matching node, expanded, at its own height.
