@@ -29,7 +29,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.ucAccountInfo.ForeColor = System.Drawing.Color.White;
             this.ucAccountInfo.Location = new System.Drawing.Point(0, 0);
             this.ucAccountInfo.Name = "ucAccountInfo";
-            this.ucAccountInfo.Size = new System.Drawing.Size(220, 114);
+            this.ucAccountInfo.Size = new System.Drawing.Size(338, 114);
             this.ucAccountInfo.TabIndex = 0;
             // 
             // ucFavorites
@@ -38,7 +38,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.ucFavorites.ForeColor = System.Drawing.Color.White;
             this.ucFavorites.Location = new System.Drawing.Point(0, 114);
             this.ucFavorites.Name = "ucFavorites";
-            this.ucFavorites.Size = new System.Drawing.Size(220, 256);
+            this.ucFavorites.Size = new System.Drawing.Size(338, 256);
             this.ucFavorites.TabIndex = 1;
             // 
             // ucActiveMarkets
@@ -47,7 +47,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.ucActiveMarkets.ForeColor = System.Drawing.Color.White;
             this.ucActiveMarkets.Location = new System.Drawing.Point(0, 370);
             this.ucActiveMarkets.Name = "ucActiveMarkets";
-            this.ucActiveMarkets.Size = new System.Drawing.Size(220, 230);
+            this.ucActiveMarkets.Size = new System.Drawing.Size(338, 230);
             this.ucActiveMarkets.TabIndex = 2;
             // 
             // ucMarketInfo
@@ -56,7 +56,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.ucMarketInfo.ForeColor = System.Drawing.Color.White;
             this.ucMarketInfo.Location = new System.Drawing.Point(0, 114);
             this.ucMarketInfo.Name = "ucMarketInfo";
-            this.ucMarketInfo.Size = new System.Drawing.Size(220, 486);
+            this.ucMarketInfo.Size = new System.Drawing.Size(338, 486);
             this.ucMarketInfo.TabIndex = 3;
             this.ucMarketInfo.Visible = false;
             // 
@@ -64,7 +64,7 @@ namespace CALTADEX.WindowsApp.UserControls
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(32, 39, 49);
-            this.Size = new System.Drawing.Size(220, 600);
+            this.Size = new System.Drawing.Size(338, 600);
             this.Controls.Add(this.ucMarketInfo);
             this.Controls.Add(this.ucActiveMarkets);
             this.Controls.Add(this.ucFavorites);
