@@ -188,6 +188,10 @@ namespace CALTADEX.WindowsApp.UserControls
 
                 ((MainForm)ParentForm).FavoritesOrder.Remove(control);
                 contentPanel.Controls.Remove(control);
+                // The others move up one place; their indexes must follow, as the exit writes the
+                // favourites in ControlIndex order and a new one takes the next index.
+                foreach (UCLeague league in ((MainForm)ParentForm).FavoritesOrder)
+                    league.ControlIndex = contentPanel.Controls.IndexOf(league);
 
             }
             catch (Exception error)

@@ -285,6 +285,10 @@ namespace CALTADEX.WindowsApp.UserControls
 
 			    ((MainForm)ParentForm).SportsOrder.Remove(button);
                 menuPanel.Controls.Remove(button);
+                // The others move up one place; their indexes must follow, as the exit writes the
+                // sports in ControlIndex order and a new one takes the next index.
+                foreach (UCMarketButton item in ((MainForm)ParentForm).SportsOrder)
+                    item.ControlIndex = menuPanel.Controls.IndexOf(item);
 				
                 // Only the exact "name:id|" entry written by AddFavorite or loaded by Render is
                 // removed from the setting.
