@@ -671,7 +671,7 @@ namespace CALTADEX.WindowsApp.UserControls
             // UCMarketButton
             // 
             this.AutoScaleMode = AutoScaleMode.None;
-            this.BackColor = Color.White;
+            this.BackColor = Color.FromArgb(56, 67, 81);
             this.BackgroundImage = Resources.market;
             this.Controls.Add(this.windowButton);
             this.Controls.Add(this.neutralPanel);

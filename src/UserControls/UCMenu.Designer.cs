@@ -55,7 +55,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.homeButton.NormalImage = global::CALTADEX.WindowsApp.Properties.Resources.inicio_nm;
             this.homeButton.TabStop = false;
             this.homeButton.Tag = "0";
-            this.homeButton.TextColor = System.Drawing.Color.Black;
+            this.homeButton.TextColor = System.Drawing.Color.White;
             this.homeButton.Click += new System.EventHandler(this.market_Click);
             // 
             // scrollPanel
