@@ -133,6 +133,11 @@ namespace CALTADEX.WindowsApp.Tests
             app.Ui(() => AppFixture.Call(soccerButton, "favoriteLabel_DragDrop", AppFixture.Get(soccerButton, "favoriteLabel"), Drop(soccerButton)));
             Assert.True(WaitForHome(ids => ids.Contains("1.100000003") && !ids.Contains("1.100000005")), "the home page did not show soccer only");
             Assert.Equal("Soccer", app.Ui(() => app.Main.ucHome.Sport));
+            // With the sport's results: today's markets that have started.
+            DataGridView results = AppFixture.Get<DataGridView>(AppFixture.Get(app.Main.ucHome, "ucResults"), "resultsDataGridView");
+            Assert.True(app.Ui(() => AppFixture.Get<Control>(app.Main.ucHome, "ucResults").Visible));
+            if (DateTime.Now.AddMinutes(-30).Date == DateTime.Today)
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => results.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).SequenceEqual(new[] { "1.100000001" }))), "the results were not listed");
 
             // Dragging Tennis onto Soccer swaps them.
             int soccerIndex = app.Ui(() => app.Main.ucMenu.menuPanel.Controls.IndexOf(soccerButton));
