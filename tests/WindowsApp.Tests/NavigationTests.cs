@@ -428,17 +428,25 @@ namespace CALTADEX.WindowsApp.Tests
                 Assert.Equal(3, leagues.Length);
                 Assert.Equal(3, sports.Length);
 
-                // The exit writes both lists (without a session, so it neither asks nor logs out).
+                // The exit writes both lists (without a session, so it neither asks nor logs out;
+                // its Save goes nowhere, so the settings file that every test run shares stays
+                // as it was).
+                Dictionary<System.Configuration.SettingsProperty, System.Configuration.SettingsProvider> providers = Properties.Settings.Default.Properties
+                    .Cast<System.Configuration.SettingsProperty>().ToDictionary(p => p, p => p.Provider);
                 app.Ui(() =>
                 {
                     System.Reflection.FieldInfo hasSession = typeof(MainForm).GetField("hasSession", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     hasSession.SetValue(app.Main, false);
+                    foreach (System.Configuration.SettingsProperty property in providers.Keys)
+                        property.Provider = new NoSaveProvider();
                     try
                     {
                         AppFixture.Call(app.Main, "MainForm_FormClosing", app.Main, new FormClosingEventArgs(CloseReason.UserClosing, false));
                     }
                     finally
                     {
+                        foreach (KeyValuePair<System.Configuration.SettingsProperty, System.Configuration.SettingsProvider> pair in providers)
+                            pair.Key.Provider = pair.Value;
                         hasSession.SetValue(app.Main, true);
                         AppFixture.Get<Timer>(app.Main, "apisTimer").Enabled = true;
                     }
@@ -477,7 +485,6 @@ namespace CALTADEX.WindowsApp.Tests
                 });
                 Properties.Settings.Default.HomeFavoritesENSetting = homeSetting;
                 Properties.Settings.Default.MenuFavoritesENSetting = menuSetting;
-                Properties.Settings.Default.Save();
             }
             AssertNoNewErrors(mark);
         }
@@ -485,6 +492,23 @@ namespace CALTADEX.WindowsApp.Tests
         #endregion
 
         #region Helpers
+
+        /// <summary>
+        /// Takes the settings the exit saves and keeps them nowhere.
+        /// </summary>
+        private sealed class NoSaveProvider : System.Configuration.SettingsProvider
+        {
+            public override string ApplicationName { get; set; }
+
+            public override System.Configuration.SettingsPropertyValueCollection GetPropertyValues(System.Configuration.SettingsContext context, System.Configuration.SettingsPropertyCollection collection)
+            {
+                return new System.Configuration.SettingsPropertyValueCollection();
+            }
+
+            public override void SetPropertyValues(System.Configuration.SettingsContext context, System.Configuration.SettingsPropertyValueCollection collection)
+            {
+            }
+        }
 
         /// <summary>
         /// The errors reported since mark, less the fetches from hosts that can't be had here
