@@ -187,6 +187,8 @@ namespace CALTADEX.WindowsApp.Tests
 
             UCLeague premier = League("1,10932509");
             UCLeague vienna = League("2,12500001");
+            // Each block spans the sidebar.
+            Assert.Equal(app.Ui(() => app.Main.ucSidebar.Width), app.Ui(() => premier.Width));
             Assert.Equal(new[] { "1.100000001", "1.100000003" }, app.Ui(() => Rows(AppFixture.Get<DataGridView>(premier, "liveNowDataGridView")).Select(m => m.Id).OrderBy(l => l).ToArray()));
 
             // Dragging one title onto the other swaps the blocks.
