@@ -48,7 +48,20 @@ namespace CALTADEX.WindowsApp.Tests
             {
                 foreach (string[] login in new[] { new[] { "demo", "wrong" }, new[] { string.Empty, "demo123" } })
                 {
-                    app.LogIn(login[0], login[1]);
+                    if (login[0].Length > 0)
+                    {
+                        app.LogIn(login[0], login[1]);
+                    }
+                    else
+                    {
+                        // Enter in the password box logs in as the button does.
+                        app.Ui(() =>
+                        {
+                            AppFixture.Get<TextBox>(Main, "usernameTextBox").Text = login[0];
+                            AppFixture.Get<TextBox>(Main, "passwordTextBox").Text = login[1];
+                            Call(Main, "login_KeyPress", AppFixture.Get<TextBox>(Main, "passwordTextBox"), new KeyPressEventArgs((char)Keys.Enter));
+                        });
+                    }
                     Assert.Equal(MainFormStrings.LoginErrorTitle, app.Answer<MessageForm>(DialogResult.OK).Text);
                     Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Control>(Main, "loginInfoPanel").Enabled)));
                     Assert.Equal(string.Empty, app.Ui(() => AppFixture.Get<TextBox>(Main, "passwordTextBox").Text));
