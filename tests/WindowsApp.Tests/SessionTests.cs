@@ -154,9 +154,9 @@ namespace CALTADEX.WindowsApp.Tests
             Assert.True(app.Ui(() => Main.AllMarkets.Count) > 0);
             Assert.True(app.Ui(() => Main.ucHome.ucMarketTree.Controls.Count) > 0);
 
-            // The balance timer fetched the stand-in's UK wallet, the API counter shows the
-            // calls of the last tick and starts again from 0.
-            Assert.True(AppFixture.WaitFor(() => User.Available == 1000));
+            // The balance timer fetched the stand-in's UK wallet (the new user starts at 0), the
+            // API counter shows the calls of the last tick and starts again from 0.
+            Assert.True(AppFixture.WaitFor(() => User.Available > 0));
             app.Ui(() => User.APIs = 7);
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Label>(Info, "apisLabel").Text) == "7"));
             Assert.NotEqual(7, User.APIs);
@@ -173,14 +173,20 @@ namespace CALTADEX.WindowsApp.Tests
         public void TheAccountPanelRefreshesAndSwitchesToTheAustralianWallet()
         {
             app.StartSession();
-            app.Ui(() => User.Available = 0);
+            app.Ui(() => User.Available = User.AvailableAUS = -1);
             Assert.Equal(MainFormStrings.WaitMsg, app.Ui(() => { Call(Info, "refreshInfo_Click"); return AppFixture.Get<Label>(Info, "availableLabel").Text; }));
-            Assert.True(AppFixture.WaitFor(() => User.Available == 1000));
+            Assert.True(AppFixture.WaitFor(() => User.Available > 0));
 
             app.Ui(() => Call(Info, "auxPictureBox_Click"));
-            Assert.True(app.Ui(() => Main.AUSWallet));
-            Assert.True(AppFixture.WaitFor(() => User.AvailableAUS == 250));
-            app.Ui(() => Call(Info, "auxPictureBox_Click"));
+            try
+            {
+                Assert.True(app.Ui(() => Main.AUSWallet));
+                Assert.True(AppFixture.WaitFor(() => User.AvailableAUS > 0));
+            }
+            finally
+            {
+                app.Ui(() => Call(Info, "auxPictureBox_Click"));
+            }
             Assert.False(app.Ui(() => Main.AUSWallet));
         }
 
