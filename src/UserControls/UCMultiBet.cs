@@ -458,7 +458,7 @@ namespace CALTADEX.WindowsApp.UserControls
         {
             try
             {
-                this.contentPanel.Controls.Clear();
+                this.Locked();
                 if (market != null && market.Selections != null)
                 {
                     contentPanel.SuspendLayout();
@@ -508,7 +508,7 @@ namespace CALTADEX.WindowsApp.UserControls
         {
             try
             {
-                this.contentPanel.Controls.Clear();
+                this.Locked();
                 if (market != null && market.Selections != null)
                 {
                     contentPanel.SuspendLayout();

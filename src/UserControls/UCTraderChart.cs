@@ -415,7 +415,8 @@ namespace CALTADEX.WindowsApp.UserControls
             {
                 try
                 {
-                    if (market != null && market.Selections != null && market.Selections.Count > 0)
+                    // Locked may have cleared the bars while this refresh waited for the UI thread.
+                    if (!this.isLocked && market != null && market.Selections != null && market.Selections.Count > 0)
                     {
                         this.barsPanel.SuspendLayout();
                         int controlMinOdd = BetfairService.GetOddIndex(1000);

@@ -87,6 +87,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
             object source = this.DataSource;
             IListSource listSource = source as IListSource;
             IEnumerable items = listSource != null ? listSource.GetList() : source as IEnumerable;
+            // The program's timers add to the bound lists while a chart binds them: a list is
+            // read by index (a snapshot), as an enumerator would fail once the list changes.
+            IList list = items as IList;
+            if (list != null)
+            {
+                List<object> rows = new List<object>();
+                for (int i = 0; i < list.Count; i++)
+                    rows.Add(list[i]);
+                items = rows;
+            }
 
             this.binding = true;
             try

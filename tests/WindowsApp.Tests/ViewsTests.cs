@@ -26,6 +26,9 @@ namespace CALTADEX.WindowsApp.Tests
             // Code run through Ui(...) keeps the caller's culture; the program's threads have
             // the application's.
             Util.CultureManager.SetCurrentThreadCulture();
+            // The pointer stays off the window: a grid left by it resets the runners' what-if
+            // profits, as it does when a user moves away from it.
+            app.Ui(() => Cursor.Position = new System.Drawing.Point(0, 0));
         }
 
         [Fact]
@@ -54,6 +57,10 @@ namespace CALTADEX.WindowsApp.Tests
                 Assert.True(AppFixture.WaitFor(() => (placed = Orders(Race)).Count == before + 2), "two orders were not placed");
                 Assert.All(placed.Skip(before), o => Assert.Equal(Side.BACK, o.Side));
                 Assert.Equal(new[] { 4.3, 5.7 }, placed.Skip(before).Select(o => o.Size).OrderBy(s => s));
+
+                // The back overround label sorts the rows by back price, the shortest on top.
+                app.Ui(() => AppFixture.Call(multiBet, "backOverroundLabel_Click", null, EventArgs.Empty));
+                Assert.Equal(market.Selections.OrderBy(s => s.BackOdd).Select(s => s.Id), app.Ui(() => Items(multiBet).OrderBy(i => i.Top).Select(i => AppFixture.Get<Selection>(i, "selection").Id).ToList()));
 
                 // Reset clears the ticks, prices and stakes.
                 app.Ui(() => AppFixture.Call(multiBet, "cleanButton_Click", null, EventArgs.Empty));
@@ -165,6 +172,10 @@ namespace CALTADEX.WindowsApp.Tests
                 Assert.Equal((offeredLay / (offeredBack + offeredLay)).ToString("P"), app.Ui(() => AppFixture.Get<Label>(tile, "layOverroundLabel").Text));
                 Assert.True(app.Ui(() => AppFixture.Get<Label>(tile, "nameLabel").Text.Contains("Silver Harbour")));
 
+                // The mini chart follows the runner's prices.
+                var mini = AppFixture.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(tile, "graphChart");
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => mini.Series["BackBuy"].Points.Count > 1)), "the mini chart has no points");
+
                 double stake = 10;
                 app.Main.BetDefinition.CurrentStake = stake;
                 int before = Orders(Race).Count;
@@ -233,6 +244,7 @@ namespace CALTADEX.WindowsApp.Tests
                     Cursor.Position = grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
                     var data = new DataObject(bets);
                     AppFixture.Call(ladder, "ladderDataGridView_DragDrop", grid, new DragEventArgs(data, 0, Cursor.Position.X, Cursor.Position.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+                    Cursor.Position = new System.Drawing.Point(0, 0);
                 });
                 double moved = (double)BetfairService.BetfairOdds[BetfairService.BetfairOdds.Count - 1 - target];
                 Assert.True(AppFixture.WaitFor(() => Orders(Race).Any(o => o.Price == moved && o.Size == 5 && o.Status == OrderStatus.EXECUTABLE)), "the bet was not moved");
@@ -399,7 +411,7 @@ namespace CALTADEX.WindowsApp.Tests
         private static void AssertNoViewErrors(string before)
         {
             string errors = AppFixture.Errors().Substring(before.Length);
-            Assert.DoesNotContain(ViewClasses, c => errors.Contains(c));
+            Assert.False(ViewClasses.Any(c => errors.Contains(c)), errors);
         }
 
         private Market OpenMarket(string marketId)
