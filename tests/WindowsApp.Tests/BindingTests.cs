@@ -24,7 +24,7 @@ namespace CALTADEX.WindowsApp.Tests
             Label available = AppFixture.Get<Label>(info, "availableLabel");
             app.Ui(() => AppFixture.Call(info, "refreshInfo_Click", available, EventArgs.Empty));
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => available.Text != Languages.MainFormStrings.WaitMsg)), "the balance label did not follow the funds reply");
-            Assert.Contains("1", app.Ui(() => available.Text)); // the stand-in's balance of 1000
+            Assert.Contains(((int)app.Ui(() => app.Main.User.Available)).ToString(), app.Ui(() => available.Text));
         }
     }
 }
