@@ -146,9 +146,9 @@ namespace CALTADEX.WindowsApp
                         var market = CurrentMarket;
                         if (market != null)
                         {
-                            // Key value 49 is the digit '1', so Ctrl/Alt + 1..9 maps to grid rows
+                            // Key code 49 is the digit '1', so Ctrl/Alt + 1..9 maps to grid rows
                             // 0..8. Ctrl places a back bet and Alt places a lay bet.
-                            var row = e.KeyValue - 49;
+                            var row = (int)e.KeyCode - 49;
                             if (row > -1 && row < 9)
                             {
                                 string msg = string.Format("'{0}' {1}", (e.Modifiers == Keys.Control ? "Ctrl +" : "Alt +") + (row + 1), (e.Modifiers == Keys.Control ? MainFormStrings.BackBetText : MainFormStrings.LayBetText));

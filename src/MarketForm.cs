@@ -578,10 +578,10 @@ namespace CALTADEX.WindowsApp
 
                             if (market != null)
                             {
-                                // KeyValue of the top-row digit keys equals the character code, so
+                                // KeyCode of the top-row digit keys equals the character code, so
                                 // '1'..'9' become 0..8. '0', the numeric keypad keys and anything
                                 // else fall outside the range and are ignored.
-                                int value = e.KeyValue - '1';
+                                int value = (int)e.KeyCode - '1';
 
                                 //Values 0 to 8
                                 if (value > -1 && value < 9)
