@@ -501,7 +501,9 @@ namespace CALTADEX.WindowsApp
 
         /// <summary>
         /// Cancels each unmatched bet older than fillKill seconds plus the market's bet delay. It
-        /// runs every second and only when fillKill is positive.
+        /// runs every second and only when fillKill is positive. Bets already being cancelled stay
+        /// in the list until the next refresh and are skipped; a copy is walked, as the refresh
+        /// changes the list.
         /// </summary>
         private void fillKillCallback(object state)
         {
@@ -511,7 +513,7 @@ namespace CALTADEX.WindowsApp
                 if (hasSession && fillKill > 0 && markets != null && markets.Count > 0 && WindowState != FormWindowState.Minimized)
                 {
                     foreach (var market in markets)
-                        foreach (var bet in market.UnmatchedBets)
+                        foreach (var bet in market.UnmatchedBets.Where(l => !l.IsCancel).ToList())
                             if (bet.PlacedDate.AddSeconds(fillKill + market.BetDelay) < DateTime.Now)
                                 CancelBet(new List<Bet> { bet });
                 }

@@ -43,7 +43,7 @@ namespace CALTADEX.WindowsApp
                 }
 
                 MarketFilter filter = new MarketFilter { MarketIds = new HashSet<string> { marketId } };
-                var ProjectionsToSend = new HashSet<MarketProjection> { MarketProjection.EVENT_TYPE, MarketProjection.COMPETITION, MarketProjection.EVENT, MarketProjection.MARKET_START_TIME, MarketProjection.MARKET_DESCRIPTION, MarketProjection.RUNNER_DESCRIPTION };
+                var ProjectionsToSend = new HashSet<MarketProjection> { MarketProjection.EVENT_TYPE, MarketProjection.COMPETITION, MarketProjection.EVENT, MarketProjection.MARKET_START_TIME, MarketProjection.MARKET_DESCRIPTION, MarketProjection.RUNNER_DESCRIPTION, MarketProjection.RUNNER_METADATA };
                 // The open flag travels as async state so the callback knows whether to render the
                 // market or only register it.
                 return BetfairClient.BeginListMarketCatalogue(filter, ProjectionsToSend, MarketSort.FIRST_TO_START, wallet.Equals("AUS"), GetMarketAsyncCallback, open);

@@ -215,8 +215,9 @@ namespace CALTADEX.WindowsApp.UserControls
 				
                 menuPanel.ResumeLayout();
 				
-				// Any open popup forms are closed whenever the selection changes.
-				foreach (Form item in ((BaseForm)ParentForm).OpenForms)
+				// Any open popup forms are closed whenever the selection changes. A copy is
+				// walked, as each form takes itself off the list when it closes.
+				foreach (Form item in new List<Form>(((BaseForm)ParentForm).OpenForms))
 				{
 					item.Close();
 				}

@@ -21,6 +21,12 @@ namespace CALTADEX.WindowsApp.Util
 
         protected override void OnListChanged(ListChangedEventArgs e)
         {
+            // The window it was made for is closed: nothing shows the list any more, while its
+            // items (a popped-out market) live on in the main window.
+            System.Windows.Forms.Control control = this.synchronizeInvoke as System.Windows.Forms.Control;
+            if (control != null && control.IsDisposed)
+                return;
+
             if (this.synchronizeInvoke != null && this.synchronizeInvoke.InvokeRequired)
             {
                 this.synchronizeInvoke.Invoke(new System.Action<ListChangedEventArgs>(base.OnListChanged), new object[] { e });
