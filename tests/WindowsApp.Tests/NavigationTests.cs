@@ -623,7 +623,8 @@ namespace CALTADEX.WindowsApp.Tests
         private void WaitForMarket(string marketId)
         {
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Control>(app.Main, "ucDetail").Visible && !app.Main.ucHome.Visible &&
-                app.Main.ucMenu.marketsPanel.Controls.OfType<UCMarketButton>().Any(b => b.MarketId == marketId && b.Selected))), "market " + marketId + " did not open");
+                app.Main.ucMenu.marketsPanel.Controls.OfType<UCMarketButton>().Any(b => b.MarketId == marketId && b.Selected) &&
+                app.Main.CurrentMarket != null && app.Main.CurrentMarket.Id == marketId)), "market " + marketId + " did not open");
         }
 
         /// <summary>
