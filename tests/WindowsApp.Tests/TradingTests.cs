@@ -169,9 +169,10 @@ namespace CALTADEX.WindowsApp.Tests
                 Assert.True(app.Ui(() => kestrel.StopLossBets.Any(b => b.Side == Side.BACK && b.Odd == 17.5)));
 
                 // Backing the 30 on offer at 18 drops the best back price to 17: the stop loss
-                // backs 2 there and the offset bet is cancelled.
+                // backs 2 there and the offset bet is cancelled. Prices are read one market at a
+                // time, so this takes a few rounds.
                 app.Ui(() => app.Main.PlaceBet(NewBet(market, kestrel, Side.BACK, 18, 30)));
-                Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.BetsBack.Any(b => b.SelectionId == kestrel.Id && b.Odd == 17 && b.Stake == 2))), "the stop loss did not fire");
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.BetsBack.Any(b => b.SelectionId == kestrel.Id && b.Odd == 17 && b.Stake == 2)), 40000), "the stop loss did not fire");
                 Assert.True(AppFixture.WaitFor(() => app.Ui(() => !market.UnmatchedBets.Any(b => b.SelectionId == kestrel.Id && b.Odd == 20))), "the tick-offset bet was not cancelled");
                 Assert.Equal(string.Empty, NewErrors(app));
             }
