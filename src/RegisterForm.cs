@@ -1,48 +1,16 @@
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace CALTADEX.WindowsApp
 {
     /// <summary>
     /// Shown at login when the account has no subscription entry and its subscription was already
-    /// seen as expired.
-    /// The code is activated through TokenForm; the form answers OK only once TokenForm has
-    /// activated a code.
+    /// seen as expired: the welcome form, with the expired-licence title and message.
     /// </summary>
-    public partial class RegisterForm : Form
+    public class RegisterForm : WelcomeForm
     {
-        private MainForm mainForm;
-
-        public RegisterForm(MainForm mainForm)
+        public RegisterForm(MainForm mainForm) : base(mainForm)
         {
-            InitializeComponent();
-            this.mainForm = mainForm;
-        }
-
-        private void codeButton_Click(object sender, EventArgs e)
-        {
-            TokenForm tokenForm = new TokenForm(this.mainForm);
-            if (tokenForm.ShowDialog(this) == DialogResult.OK)
-            {
-                this.DialogResult = DialogResult.OK;
-                this.Close();
-            }
-        }
-
-        private void link_MouseLeave(object sender, EventArgs e)
-        {
-            ((Label)sender).Font = new Font(((Label)sender).Font, FontStyle.Regular);
-        }
-
-        private void link_MouseEnter(object sender, EventArgs e)
-        {
-            ((Label)sender).Font = new Font(((Label)sender).Font, FontStyle.Underline);
-        }
-
-        private void openUrl_Click(object sender, EventArgs e)
-        {
-            System.Diagnostics.Process.Start(((Label)sender).Tag.ToString());
+            this.Name = "RegisterForm";
+            this.Text = Languages.MainFormStrings.ExpiredLicenseTitle;
+            this.messageLabel.Text = Languages.MainFormStrings.ExpiredLicenseMsg;
         }
     }
 }

@@ -100,7 +100,7 @@ namespace CALTADEX.WindowsApp
 
         #endregion
 
-        private System.Windows.Forms.Label messageLabel;
+        protected System.Windows.Forms.Label messageLabel;
         private System.Windows.Forms.Label subscriptionLinkLabel;
         private System.Windows.Forms.Button codeButton;
         private System.Windows.Forms.Button closeButton;

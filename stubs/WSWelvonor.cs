@@ -109,12 +109,13 @@ namespace CALTADEX.WindowsApp.welvonor.service
                     new XAttribute("minute", l.Minute),
                     new XAttribute("comment", "Goal for " + (l.Home ? teams[0] : teams[1]) + "."),
                     new XAttribute("important", "True")))));
-                match.Add(new XElement("stats", Stats("localteam", minute, homeScore, random), Stats("visitorteam", minute, awayScore, random)));
+                int possession = 40 + random.Next(0, 21);
+                match.Add(new XElement("stats", Stats("localteam", minute, homeScore, possession, random), Stats("visitorteam", minute, awayScore, 100 - possession, random)));
             }
             return match;
         }
 
-        private static XElement Stats(string team, int minute, int goals, Random random)
+        private static XElement Stats(string team, int minute, int goals, int possession, Random random)
         {
             int shots = goals + minute / 12 + random.Next(0, 3);
             Func<string, int, XElement> total = (name, value) => new XElement(name, new XAttribute("total", value));
@@ -123,7 +124,7 @@ namespace CALTADEX.WindowsApp.welvonor.service
                 total("fouls", minute / 8 + random.Next(0, 3)),
                 total("corners", minute / 15 + random.Next(0, 2)),
                 total("offsides", minute / 30 + random.Next(0, 2)),
-                new XElement("possestiontime", new XAttribute("total", (team == "localteam" ? 52 : 48) + "%")),
+                new XElement("possestiontime", new XAttribute("total", possession + "%")),
                 total("yellowcards", minute / 40),
                 total("redcards", 0),
                 total("saves", minute / 20));

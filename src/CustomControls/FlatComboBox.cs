@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace CALTADEX.WindowsApp.CustomControls
 {
     /// <summary>
-    /// A combo box drawn flat: no 3-D border, a plain border in the text colour.
+    /// A combo box drawn flat: the 3-D border is painted over in the back colour.
     /// </summary>
     public class FlatComboBox : ComboBox
     {

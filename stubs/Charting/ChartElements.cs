@@ -35,20 +35,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             this.chart = chart;
         }
 
-        /// <summary>
-        /// The element with the given name; like the framework's, an unknown name throws.
-        /// </summary>
-        public T this[string name]
-        {
-            get
-            {
-                T element = this.Find(name);
-                if (element == null)
-                    throw new ArgumentException("A chart element with the name '" + name + "' could not be found in the '" + this.GetType().Name + "'.", nameof(name));
-                return element;
-            }
-        }
-
         internal T Find(string name)
         {
             foreach (T element in this)

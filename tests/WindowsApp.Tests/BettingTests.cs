@@ -136,7 +136,7 @@ namespace CALTADEX.WindowsApp.Tests
                     AppFixture.Get<TextBox>(form, "stakeTextBox").Text = "4";
                 });
                 Assert.Equal((4 * (odd - 1) * app.Main.BFCommission).ToString("C"), app.Ui(() => AppFixture.Get<Label>(form, "profitLabel").Text));
-                Assert.Equal(whatIf + 4 * (odd - 1) - 2 * (back - 1), app.Ui(() => s.ProfitWhatIf), 2);
+                Assert.InRange(app.Ui(() => s.ProfitWhatIf) - (whatIf + 4 * (odd - 1) - 2 * (back - 1)), -0.001, 0.001);
 
                 int unmatched = app.Ui(() => market.UnmatchedBets.Count);
                 app.Ui(() => AppFixture.Call(form, "yesImageButton_Click", null, EventArgs.Empty));

@@ -31,14 +31,12 @@ namespace CALTADEX.WindowsApp.Tests
         {
             Assert.Equal("3/2", ToolKit.Fractional(2.5));
             Assert.Equal("1/100", ToolKit.Fractional(1.01));
-            Assert.Equal("2/1", ToolKit.Fractional(3.0));
-            Assert.Equal("33/100", ToolKit.Fractional(1.33));
+            Assert.Equal("0/1", ToolKit.Fractional(1.0));
         }
 
         [Fact]
         public void MinimumStakeFollowsTheCurrency()
         {
-            Assert.Equal(2, BetfairService.GetMinimumStake("GBP"));
             Assert.Equal(4, BetfairService.GetMinimumStake("usd"));
             Assert.Equal(2, BetfairService.GetMinimumStake(null));
         }

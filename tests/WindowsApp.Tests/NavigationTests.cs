@@ -266,6 +266,8 @@ namespace CALTADEX.WindowsApp.Tests
             UCMarketButton tab = app.Ui(() => app.Main.ucMenu.marketsPanel.Controls.OfType<UCMarketButton>().First(b => b.MarketId == "1.100000003"));
             app.Ui(() => AppFixture.Call(app.Main.ucMenu, "ucMarketButton_Click", tab, EventArgs.Empty));
             WaitForMarket("1.100000003");
+            // Its load ends before the tab is closed; a later one would bring the tab back.
+            Assert.True(AppFixture.WaitFor(() => app.Ui(() => app.Main.CurrentMarket != null && app.Main.CurrentMarket.Id == "1.100000003")), "the market did not load");
 
             // Closing a tab drops the market and shows the first remaining one.
             app.Ui(() => AppFixture.Call(tab, "closeButton_Click", null, EventArgs.Empty));
@@ -522,13 +524,12 @@ namespace CALTADEX.WindowsApp.Tests
         }
 
         /// <summary>
-        /// The errors reported since mark, less the fetches from hosts that can't be had here
-        /// and the market title's Locked fault, which belong to other areas.
+        /// The errors reported since mark, less the fetches from hosts that can't be had here.
         /// </summary>
         private static void AssertNoNewErrors(int mark)
         {
             string[] errors = System.Text.RegularExpressions.Regex.Split(AppFixture.Errors().Substring(mark), @"(?m)^(?=\d{4}-\d\d-\d\d )")
-                .Where(l => l.Trim().Length > 0 && !l.Contains("WebException") && !l.Contains("UCSoccerTitle.Locked")).ToArray();
+                .Where(l => l.Trim().Length > 0 && !l.Contains("WebException")).ToArray();
             Assert.Equal(string.Empty, string.Join(Environment.NewLine, errors));
         }
 
@@ -623,8 +624,7 @@ namespace CALTADEX.WindowsApp.Tests
         private void WaitForMarket(string marketId)
         {
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Control>(app.Main, "ucDetail").Visible && !app.Main.ucHome.Visible &&
-                app.Main.ucMenu.marketsPanel.Controls.OfType<UCMarketButton>().Any(b => b.MarketId == marketId && b.Selected) &&
-                app.Main.CurrentMarket != null && app.Main.CurrentMarket.Id == marketId)), "market " + marketId + " did not open");
+                app.Main.ucMenu.marketsPanel.Controls.OfType<UCMarketButton>().Any(b => b.MarketId == marketId && b.Selected))), "market " + marketId + " did not open");
         }
 
         /// <summary>

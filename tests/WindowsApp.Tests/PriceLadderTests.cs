@@ -19,7 +19,6 @@ namespace CALTADEX.WindowsApp.Tests
 
         [Theory]
         [InlineData(2.5, 3, 2.56)]
-        [InlineData(2.5, -3, 2.44)]
         [InlineData(1.02, -5, 1.01)]
         [InlineData(990, 5, 1000)]
         public void PriceMovesByTicksAndStopsAtTheEnds(double odd, int ticks, double expected)

@@ -176,6 +176,8 @@ namespace CALTADEX.WindowsApp.Tests
             app.Ui(() => User.Available = User.AvailableAUS = -1);
             Assert.Equal(MainFormStrings.WaitMsg, app.Ui(() => { Call(Info, "refreshInfo_Click"); return AppFixture.Get<Label>(Info, "availableLabel").Text; }));
             Assert.True(AppFixture.WaitFor(() => User.Available > 0));
+            // The reply reaches the label only through its binding to BetfairUser.AvailableText.
+            Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Label>(Info, "availableLabel").Text.Contains(((int)User.Available).ToString()))), "the balance label did not follow the funds reply");
 
             app.Ui(() => Call(Info, "auxPictureBox_Click"));
             try

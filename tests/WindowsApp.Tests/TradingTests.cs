@@ -92,6 +92,8 @@ namespace CALTADEX.WindowsApp.Tests
             }
             finally
             {
+                // The pointer leaves the window, so no later grid takes it for a hover.
+                app.Ui(() => Cursor.Position = Point.Empty);
                 CancelAll(app, market);
                 CloseMarket(app, market.Id);
             }

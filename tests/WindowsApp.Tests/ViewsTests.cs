@@ -174,7 +174,7 @@ namespace CALTADEX.WindowsApp.Tests
 
                 // The mini chart follows the runner's prices.
                 var mini = AppFixture.Get<System.Windows.Forms.DataVisualization.Charting.Chart>(tile, "graphChart");
-                Assert.True(AppFixture.WaitFor(() => app.Ui(() => mini.Series["BackBuy"].Points.Count > 1)), "the mini chart has no points");
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => mini.Series.First(s => s.Name == "BackBuy").Points.Count > 1)), "the mini chart has no points");
 
                 double stake = 10;
                 app.Main.BetDefinition.CurrentStake = stake;
