@@ -156,7 +156,7 @@ namespace CALTADEX.WindowsApp.UserControls
                 {
                     WebRequest webRequest = (WebRequest)result.AsyncState;
 
-                    WebResponse webResult = webRequest.GetResponse();
+                    WebResponse webResult = webRequest.EndGetResponse(result);
 
                     // GDI+ needs the stream to stay open for as long as the image is in use. On
                     // failure the previous image stays.

@@ -617,7 +617,7 @@ namespace CALTADEX.WindowsApp.UserControls
             try
             {
                 WebRequest request = (WebRequest)result.AsyncState;
-                WebResponse response = request.GetResponse();
+                WebResponse response = request.EndGetResponse(result);
                 this.homeTeamPictureBox.Image = Image.FromStream(response.GetResponseStream(), true);
                 this.homeTeamPictureBox.Visible = true;
             }
@@ -668,7 +668,7 @@ namespace CALTADEX.WindowsApp.UserControls
             try
             {
                 WebRequest request = (WebRequest)result.AsyncState;
-                WebResponse response = request.GetResponse();
+                WebResponse response = request.EndGetResponse(result);
                 this.awayTeamPictureBox.Image = Image.FromStream(response.GetResponseStream(), true);
                 this.awayTeamPictureBox.Visible = true;
             }
