@@ -103,6 +103,18 @@ namespace CALTADEX.WindowsApp
                                         case Sounds.INPLAY:
                                             playerMarketSuspended = new SoundPlayer(Resources.em_directo);
                                             break;
+                                        case Sounds.SUSPENDED_EN:
+                                            playerMarketSuspended = new SoundPlayer(Resources.market_suspended);
+                                            break;
+                                        case Sounds.BET_PLACED_EN:
+                                            playerMarketSuspended = new SoundPlayer(Resources.bet_placed);
+                                            break;
+                                        case Sounds.GOING_PLAY_EN:
+                                            playerMarketSuspended = new SoundPlayer(Resources.market_going_live);
+                                            break;
+                                        case Sounds.INPLAY_EN:
+                                            playerMarketSuspended = new SoundPlayer(Resources.market_live);
+                                            break;
                                     }
 
                                     if (playerMarketSuspended != null)
@@ -158,6 +170,18 @@ namespace CALTADEX.WindowsApp
                                         case Sounds.INPLAY:
                                             playerInPlay = new SoundPlayer(Resources.em_directo);
                                             break;
+                                        case Sounds.SUSPENDED_EN:
+                                            playerInPlay = new SoundPlayer(Resources.market_suspended);
+                                            break;
+                                        case Sounds.BET_PLACED_EN:
+                                            playerInPlay = new SoundPlayer(Resources.bet_placed);
+                                            break;
+                                        case Sounds.GOING_PLAY_EN:
+                                            playerInPlay = new SoundPlayer(Resources.market_going_live);
+                                            break;
+                                        case Sounds.INPLAY_EN:
+                                            playerInPlay = new SoundPlayer(Resources.market_live);
+                                            break;
                                     }
 
                                     if (playerInPlay != null)
@@ -204,6 +228,18 @@ namespace CALTADEX.WindowsApp
                                         break;
                                     case Sounds.INPLAY:
                                         player = new SoundPlayer(Resources.em_directo);
+                                        break;
+                                    case Sounds.SUSPENDED_EN:
+                                        player = new SoundPlayer(Resources.market_suspended);
+                                        break;
+                                    case Sounds.BET_PLACED_EN:
+                                        player = new SoundPlayer(Resources.bet_placed);
+                                        break;
+                                    case Sounds.GOING_PLAY_EN:
+                                        player = new SoundPlayer(Resources.market_going_live);
+                                        break;
+                                    case Sounds.INPLAY_EN:
+                                        player = new SoundPlayer(Resources.market_live);
                                         break;
                                 }
                                 if (player != null)

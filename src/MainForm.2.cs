@@ -128,7 +128,7 @@ namespace CALTADEX.WindowsApp
             {
                 // Every other open form is closed before the confirmation is shown, even if the
                 // user then answers No.
-                foreach (Form openForm in OpenForms)
+                foreach (Form openForm in new List<Form>(OpenForms))
                 {
                     openForm.Close();
                 }

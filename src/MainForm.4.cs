@@ -128,6 +128,18 @@ namespace CALTADEX.WindowsApp
                                     case Sounds.INPLAY:
                                         soundPlayerMarketSuspended = new System.Media.SoundPlayer(Properties.Resources.em_directo);
                                         break;
+                                    case Sounds.SUSPENDED_EN:
+                                        soundPlayerMarketSuspended = new System.Media.SoundPlayer(Properties.Resources.market_suspended);
+                                        break;
+                                    case Sounds.BET_PLACED_EN:
+                                        soundPlayerMarketSuspended = new System.Media.SoundPlayer(Properties.Resources.bet_placed);
+                                        break;
+                                    case Sounds.GOING_PLAY_EN:
+                                        soundPlayerMarketSuspended = new System.Media.SoundPlayer(Properties.Resources.market_going_live);
+                                        break;
+                                    case Sounds.INPLAY_EN:
+                                        soundPlayerMarketSuspended = new System.Media.SoundPlayer(Properties.Resources.market_live);
+                                        break;
                                 }
                                 if (soundPlayerMarketSuspended != null)
                                 {
@@ -183,6 +195,18 @@ namespace CALTADEX.WindowsApp
                                     case Sounds.INPLAY:
                                         soundPlayerPreLive = new System.Media.SoundPlayer(Properties.Resources.em_directo);
                                         break;
+                                    case Sounds.SUSPENDED_EN:
+                                        soundPlayerPreLive = new System.Media.SoundPlayer(Properties.Resources.market_suspended);
+                                        break;
+                                    case Sounds.BET_PLACED_EN:
+                                        soundPlayerPreLive = new System.Media.SoundPlayer(Properties.Resources.bet_placed);
+                                        break;
+                                    case Sounds.GOING_PLAY_EN:
+                                        soundPlayerPreLive = new System.Media.SoundPlayer(Properties.Resources.market_going_live);
+                                        break;
+                                    case Sounds.INPLAY_EN:
+                                        soundPlayerPreLive = new System.Media.SoundPlayer(Properties.Resources.market_live);
+                                        break;
                                 }
                                 if (soundPlayerPreLive != null)
                                 {
@@ -227,6 +251,18 @@ namespace CALTADEX.WindowsApp
                                     break;
                                 case Sounds.INPLAY:
                                     soundPlayerMarketStart = new System.Media.SoundPlayer(Properties.Resources.em_directo);
+                                    break;
+                                case Sounds.SUSPENDED_EN:
+                                    soundPlayerMarketStart = new System.Media.SoundPlayer(Properties.Resources.market_suspended);
+                                    break;
+                                case Sounds.BET_PLACED_EN:
+                                    soundPlayerMarketStart = new System.Media.SoundPlayer(Properties.Resources.bet_placed);
+                                    break;
+                                case Sounds.GOING_PLAY_EN:
+                                    soundPlayerMarketStart = new System.Media.SoundPlayer(Properties.Resources.market_going_live);
+                                    break;
+                                case Sounds.INPLAY_EN:
+                                    soundPlayerMarketStart = new System.Media.SoundPlayer(Properties.Resources.market_live);
                                     break;
                             }
                             if (soundPlayerMarketStart != null)

@@ -102,6 +102,22 @@ namespace CALTADEX.WindowsApp
                                 case Sounds.INPLAY:
                                     sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.em_directo);
                                     break;
+
+                                case Sounds.SUSPENDED_EN:
+                                    sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.market_suspended);
+                                    break;
+
+                                case Sounds.BET_PLACED_EN:
+                                    sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.bet_placed);
+                                    break;
+
+                                case Sounds.GOING_PLAY_EN:
+                                    sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.market_going_live);
+                                    break;
+
+                                case Sounds.INPLAY_EN:
+                                    sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.market_live);
+                                    break;
                             }
 
                             if (sound != null)
@@ -169,6 +185,22 @@ namespace CALTADEX.WindowsApp
                                 case Sounds.INPLAY:
                                     sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.em_directo);
                                     break;
+
+                                case Sounds.SUSPENDED_EN:
+                                    sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.market_suspended);
+                                    break;
+
+                                case Sounds.BET_PLACED_EN:
+                                    sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.bet_placed);
+                                    break;
+
+                                case Sounds.GOING_PLAY_EN:
+                                    sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.market_going_live);
+                                    break;
+
+                                case Sounds.INPLAY_EN:
+                                    sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.market_live);
+                                    break;
                             }
 
                             if (sound != null)
@@ -227,6 +259,22 @@ namespace CALTADEX.WindowsApp
 
                             case Sounds.INPLAY:
                                 sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.em_directo);
+                                break;
+
+                            case Sounds.SUSPENDED_EN:
+                                sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.market_suspended);
+                                break;
+
+                            case Sounds.BET_PLACED_EN:
+                                sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.bet_placed);
+                                break;
+
+                            case Sounds.GOING_PLAY_EN:
+                                sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.market_going_live);
+                                break;
+
+                            case Sounds.INPLAY_EN:
+                                sound = new SoundPlayer(CALTADEX.WindowsApp.Properties.Resources.market_live);
                                 break;
                         }
 

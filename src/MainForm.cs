@@ -168,7 +168,7 @@ namespace CALTADEX.WindowsApp
             {
                 // OpenForms is walked in order, and every form in it gets a Close call before the
                 // main form continues its own shutdown.
-                foreach (Form closeForm in this.OpenForms)
+                foreach (Form closeForm in new List<Form>(this.OpenForms))
                 {
                     closeForm.Close();
                 }
@@ -490,7 +490,7 @@ namespace CALTADEX.WindowsApp
             }
             else
             {
-                this.BackColor = this.ucMenu.BackColor = this.ucMenu.menuPanel.BackColor = this.ucMenu.contentPanel.BackColor = this.ucMenu.marketsPanel.BackColor = this.ucDetail.BackColor = this.ucDetail.ucMarketTitle.BackColor = this.ucHome.BackColor = this.ucHome.headerPanel.BackColor = this.ucHome.ucMarketTree.BackColor = this.ucSidebar.BackColor = this.ucSidebar.ucAccountInfo.BackColor = this.ucSidebar.ucFavorites.BackColor = this.ucSidebar.ucMarketInfo.BackColor = System.Drawing.Color.FromArgb(32, 39, 49);
+                this.ChangeBackgroundColor(Properties.Settings.Default.BackgroundColorSetting);
             }
 
             try

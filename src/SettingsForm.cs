@@ -25,9 +25,10 @@ namespace CALTADEX.WindowsApp
             pricesNumericUpDown.Value = Limit(pricesNumericUpDown, Settings.Default.PricesIntervalSetting);
             walletNumericUpDown.Value = Limit(walletNumericUpDown, Settings.Default.WalletIntervalSetting);
 
-            // Combo index 0 is English, 1 Portuguese (the caller maps it back the same way).
-            languageComboBox.SelectedIndex = Settings.Default.LanguageSetting.ToLower().Equals("pt-pt") ? 1 : 0;
-            ausMarketsCheckBox.Checked = Settings.Default.AustralianMarketsSetting;
+            // Combo index 0 is English, 1 Portuguese (the caller maps it back the same way). Both
+            // show a choice still waiting for the restart.
+            languageComboBox.SelectedIndex = mainForm.Language.ToLower().Equals("pt-pt") ? 1 : 0;
+            ausMarketsCheckBox.Checked = mainForm.ChangeAUSMarkets;
             backgroundTrackBar.Value = Math.Max(backgroundTrackBar.Minimum, Math.Min(backgroundTrackBar.Maximum, Settings.Default.BackgroundColorSetting));
 
             // Items in ViewMode order; the index is what ViewDefaultSetting stores.
@@ -97,6 +98,9 @@ namespace CALTADEX.WindowsApp
         private void okButton_Click(object sender, EventArgs e)
         {
             Settings.Default.BackgroundColorSetting = backgroundTrackBar.Value;
+            // Without "Allow sounds" every alert is stored as none.
+            if (!soundCheckBox.Checked)
+                marketSuspendedCheckBox.Checked = marketBetCheckBox.Checked = preLiveCheckBox.Checked = marketStartCheckBox.Checked = matchedBetCheckBox.Checked = false;
         }
     }
 }

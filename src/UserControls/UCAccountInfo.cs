@@ -172,8 +172,9 @@ namespace CALTADEX.WindowsApp.UserControls {
                     // Combo index 0 is English; any other index is Portuguese.
                     string lang = (settingsForm.languageComboBox.SelectedIndex == 0) ? "en-GB" : "pt-PT";
                     // A change of language or Australian markets is not applied live. MainForm is
-                    // flagged to restart, and the user is told.
-                    if (Settings.Default.LanguageSetting != lang || Settings.Default.AustralianMarketsSetting != settingsForm.ausMarketsCheckBox.Checked) {
+                    // flagged to restart, and the user is told. The choice is compared with the one
+                    // already pending, so a pending change can be undone.
+                    if (((MainForm)this.ParentForm).Language != lang || ((MainForm)this.ParentForm).ChangeAUSMarkets != settingsForm.ausMarketsCheckBox.Checked) {
                         ((MainForm)this.ParentForm).Language = lang;
                         ((MainForm)this.ParentForm).ChangeAUSMarkets = settingsForm.ausMarketsCheckBox.Checked; // flag
                         ((MainForm)this.ParentForm).ForceRestart = true;

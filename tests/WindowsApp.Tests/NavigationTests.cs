@@ -309,7 +309,10 @@ namespace CALTADEX.WindowsApp.Tests
             int view = Properties.Settings.Default.ViewDefaultSetting;
             bool hedge = app.Main.BetDefinition.ShowHedge;
             int background = Properties.Settings.Default.BackgroundColorSetting;
+            int suspendedSound = Properties.Settings.Default.MarketSuspendedSoundSetting;
+            bool sounds = Properties.Settings.Default.AllowSoundsSetting;
             UCAccountInfo account = app.Main.ucSidebar.ucAccountInfo;
+            Properties.Settings.Default.MarketSuspendedSoundSetting = (int)Util.Sounds.SUSPENDED_EN;
             try
             {
                 app.Main.BeginInvoke(new Action(() => AppFixture.Call(account, "optionsButton_Click", null, EventArgs.Empty)));
@@ -322,9 +325,18 @@ namespace CALTADEX.WindowsApp.Tests
                     form.showHedgeCheckBox.Checked = !hedge;
                     AppFixture.Get<TrackBar>(form, "backgroundTrackBar").Value = AppFixture.Get<TrackBar>(form, "backgroundTrackBar").Maximum;
                     AppFixture.Call(form, "backgroundTrackBar_Scroll", null, EventArgs.Empty);
+                    // Without "Allow sounds" no alert is kept; Portuguese waits for a restart.
+                    AppFixture.Get<CheckBox>(form, "soundCheckBox").Checked = false;
+                    AppFixture.Get<ComboBox>(form, "languageComboBox").SelectedIndex = 1;
                     ((IButtonControl)AppFixture.Get(form, "okButton")).PerformClick();
                 });
                 Assert.True(AppFixture.WaitFor(() => !app.Ui(() => form.Visible)));
+                app.Answer<MessageForm>(DialogResult.OK);
+                Assert.Equal(0, Properties.Settings.Default.MarketSuspendedSoundSetting);
+                Assert.Equal("pt-PT", app.Main.Language);
+                // The saved background stays when practice mode is left (as at every login).
+                app.Ui(() => app.Main.SetTrainingMode(false));
+                Assert.Equal(System.Drawing.Color.FromArgb(96, 103, 113), app.Ui(() => app.Main.ucHome.BackColor));
                 Assert.Equal(prices + 100, Properties.Settings.Default.PricesIntervalSetting);
                 Assert.Equal(1, Properties.Settings.Default.ViewDefaultSetting);
                 Assert.Equal(!hedge, app.Main.BetDefinition.ShowHedge);
@@ -334,6 +346,7 @@ namespace CALTADEX.WindowsApp.Tests
                 System.Drawing.Color colour = app.Ui(() => app.Main.BackColor);
                 app.Main.BeginInvoke(new Action(() => AppFixture.Call(account, "optionsButton_Click", null, EventArgs.Empty)));
                 form = app.WaitForForm<SettingsForm>();
+                Assert.Equal(1, app.Ui(() => AppFixture.Get<ComboBox>(form, "languageComboBox").SelectedIndex));
                 app.Ui(() =>
                 {
                     form.pricesNumericUpDown.Value = prices + 200;
@@ -343,9 +356,21 @@ namespace CALTADEX.WindowsApp.Tests
                 app.Answer<SettingsForm>(DialogResult.Cancel);
                 Assert.True(AppFixture.WaitFor(() => app.Ui(() => app.Main.BackColor) == colour));
                 Assert.Equal(prices + 100, Properties.Settings.Default.PricesIntervalSetting);
+
+                // The pending language can be undone.
+                app.Main.BeginInvoke(new Action(() => AppFixture.Call(account, "optionsButton_Click", null, EventArgs.Empty)));
+                form = app.WaitForForm<SettingsForm>();
+                app.Ui(() => AppFixture.Get<ComboBox>(form, "languageComboBox").SelectedIndex = 0);
+                app.Answer<SettingsForm>(DialogResult.OK);
+                app.Answer<MessageForm>(DialogResult.OK);
+                Assert.Equal("en-GB", app.Main.Language);
             }
             finally
             {
+                app.Main.Language = Properties.Settings.Default.LanguageSetting;
+                app.Main.ForceRestart = false;
+                Properties.Settings.Default.MarketSuspendedSoundSetting = suspendedSound;
+                Properties.Settings.Default.AllowSoundsSetting = sounds;
                 Properties.Settings.Default.PricesIntervalSetting = prices;
                 Properties.Settings.Default.ViewDefaultSetting = view;
                 Properties.Settings.Default.BackgroundColorSetting = background;

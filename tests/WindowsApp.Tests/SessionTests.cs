@@ -246,9 +246,11 @@ namespace CALTADEX.WindowsApp.Tests
             app.StartSession();
             try
             {
+                // An open price graph closes first, taking itself off OpenForms.
+                OpenGraph();
                 Post(() => Call(Info, "logoutButton_Click"));
                 app.Answer<MessageForm>(DialogResult.No);
-                Assert.True(app.Ui(() => AppFixture.Get<bool>(Main, "hasSession")));
+                Assert.True(app.Ui(() => AppFixture.Get<bool>(Main, "hasSession") && Main.OpenForms.Count == 0));
 
                 Post(() => Call(Info, "logoutButton_Click"));
                 Assert.Equal(MainFormStrings.WelvonorLogoutTitle, app.Answer<MessageForm>(DialogResult.Yes).Text);
@@ -286,6 +288,7 @@ namespace CALTADEX.WindowsApp.Tests
                 Assert.Equal(0, saves);
 
                 app.Ui(() => Main.LiveNowSelections = "|1|");
+                OpenGraph();
                 FormClosingEventArgs accepted = this.Close(DialogResult.Yes);
                 Assert.False(accepted.Cancel);
                 Assert.Equal(1, saves);
@@ -350,6 +353,16 @@ namespace CALTADEX.WindowsApp.Tests
             MessageForm form = app.WaitForForm<MessageForm>();
             Assert.Equal(question, app.Ui(() => AppFixture.Get<Label>(form, "messageLabel").Text));
             app.Answer<MessageForm>(answer);
+        }
+
+        private void OpenGraph()
+        {
+            app.Ui(() =>
+            {
+                GraphForm graph = new GraphForm(Main, new Selection(47972, "1.100000001", "Arsenal", 0, "1", false, null, "UK"));
+                graph.Show(Main);
+                Main.OpenForms.Add(graph);
+            });
         }
 
         private FormClosingEventArgs Close(DialogResult answer)
