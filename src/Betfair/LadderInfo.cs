@@ -87,7 +87,7 @@ namespace CALTADEX.WindowsApp.Betfair
             this.tickOffsetBets = new List<string>();
             this.stopLossBets = new List<string>();
             this.line = string.Empty;
-            // Queue side defaults to back, so queue capping uses the back amount unless changed.
+            // Queue side defaults to back, so queue capping uses the lay amount unless changed.
             this.queueSide = Side.BACK;
         }
 
@@ -261,17 +261,17 @@ namespace CALTADEX.WindowsApp.Betfair
                     // queue 50, matched rising from 200 to 230 leaves 20.
                     this.queue -= (this.matched - this.queueMatched);
 
-                    // Queue can never exceed the amount currently offered on its side; if it does,
-                    // it is capped at that amount and the snapshot is reset.
-                    if (this.queueSide == Side.BACK && this.queue > this.back)
+                    // Queue can never exceed the amount offered at its price on the other side (a
+                    // resting back bet waits among the lay offers); if it does, it is capped there.
+                    if (this.queueSide == Side.BACK && this.queue > this.lay)
                     {
-                        this.queue = this.back;
+                        this.queue = this.lay;
                         this.queueMatched = this.matched;
                         OnPropertyChanged("OddText");
                     }
-                    else if (this.queueSide == Side.LAY && this.queue > this.lay)
+                    else if (this.queueSide == Side.LAY && this.queue > this.back)
                     {
-                        this.queue = this.lay;
+                        this.queue = this.back;
                         this.queueMatched = this.matched;
                         OnPropertyChanged("OddText");
                     }
@@ -285,17 +285,17 @@ namespace CALTADEX.WindowsApp.Betfair
                 {
                     this.trainingQueue -= (this.matched - this.trainingQueueMatched);
 
-                    if (this.queueSide == Side.BACK && this.trainingQueue > this.back)
+                    if (this.queueSide == Side.BACK && this.trainingQueue > this.lay)
                     {
                         // Unlike the real queue, the training queue is floored at 1, so a capped
                         // training queue stays positive and keeps being tracked and shown.
-                        this.trainingQueue = this.back < 1 ? 1 : this.back;
+                        this.trainingQueue = this.lay < 1 ? 1 : this.lay;
                         this.trainingQueueMatched = this.matched;
                         OnPropertyChanged("OddText");
                     }
-                    else if (this.queueSide == Side.LAY && this.trainingQueue > this.lay)
+                    else if (this.queueSide == Side.LAY && this.trainingQueue > this.back)
                     {
-                        this.trainingQueue = this.lay < 1 ? 1 : this.lay;
+                        this.trainingQueue = this.back < 1 ? 1 : this.back;
                         this.trainingQueueMatched = this.matched;
                         OnPropertyChanged("OddText");
                     }

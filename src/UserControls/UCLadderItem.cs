@@ -545,7 +545,7 @@ namespace CALTADEX.WindowsApp.UserControls
                             // back and a profit with a lay. Example: SessionProfit -12 at 4.0
                             // gives a 3.00 back. Zero profit, or a size that rounds to 0, places
                             // nothing.
-                            if (ParentForm.BetDefinition.ProfitMode == ProfitType.LEVEL)
+                            if (ParentForm.BetDefinition.ProfitMode == ProfitType.HEDGE)
                             {
                                 if (selection.SessionProfit < 0)
                                 {

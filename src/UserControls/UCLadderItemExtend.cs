@@ -360,7 +360,7 @@ namespace CALTADEX.WindowsApp.UserControls {
                   MainFormStrings.GenericErrorTitle).ShowDialog(this); return;
               }
 
-              if (((BaseForm)ParentForm).BetDefinition.ProfitMode == ProfitType.LEVEL) {
+              if (((BaseForm)ParentForm).BetDefinition.ProfitMode == ProfitType.HEDGE) {
                 // A session loss is closed with a back bet and a profit with a lay bet. A
                 // SessionProfit of exactly 0 places nothing.
                 if (selection.SessionProfit < 0) {

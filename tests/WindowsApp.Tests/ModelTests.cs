@@ -105,14 +105,26 @@ namespace CALTADEX.WindowsApp.Tests
         }
 
         [Fact]
-        public void QueueShrinksAsTheVolumeAtItsPriceTrades()
+        public void QueueShrinksAsTheVolumeAtItsPriceTradesAndWaitsAmongTheOtherSidesOffers()
         {
-            LadderInfo row = new LadderInfo(0, 0, 2.04, 100, 500);
+            // A resting back bet waits among the lay offers at its price, a lay bet among the back ones.
+            LadderInfo row = new LadderInfo(0, 100, 2.04, 0, 500);
             row.QueueSide = Side.BACK;
             row.Queue = 40;
             row.SetMatched(530, 0);
             Assert.Equal(10, row.Queue);
             Assert.Equal("2.04|10", row.OddText);
+
+            LadderInfo lay = new LadderInfo(0, 0, 2.04, 30, 500);
+            lay.QueueSide = Side.LAY;
+            lay.Queue = 40;
+            lay.SetMatched(505, 0);
+            Assert.Equal(30, lay.Queue);
+
+            LadderInfo practice = new LadderInfo(0, 100, 2.04, 0, 500);
+            practice.TrainingQueue = 40;
+            practice.SetMatched(520, 0);
+            Assert.Equal(20, practice.TrainingQueue);
         }
 
         [Fact]

@@ -145,6 +145,34 @@ namespace CALTADEX.WindowsApp.Tests
         }
 
         [Fact]
+        public void AHedgeCellClickInHedgeModeClosesWithTheGreenUpStake()
+        {
+            Market market = OpenMarket(app, Football);
+            try
+            {
+                ShowView(app, "ladderButton");
+                Selection everton = market.Selections.First(s => s.Name == "Everton");
+                int backs = app.Ui(() => market.BetsBack.Count(b => b.SelectionId == everton.Id));
+                app.Ui(() => app.Main.PlaceBet(NewBet(market, everton, Side.BACK, 5.0, 4)));
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.BetsBack.Count(b => b.SelectionId == everton.Id) > backs)), "the back bet did not match");
+
+                // The cell shows the green-up result at 5.2; the click closes with |SessionProfit| / 5.2.
+                app.Ui(() => app.Main.ChangeProfitMode(ProfitType.HEDGE));
+                UCLadderItem ladder = Enumerable.Range(1, 3).Select(n => Ladder(app, n)).First(l => app.Ui(() => l.SelectionId) == everton.Id);
+                double profit = app.Ui(() => everton.SessionProfit);
+                ClickCell(app, ladder, "Hedge", 5.2);
+                Side side = profit > 0 ? Side.LAY : Side.BACK;
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.BetsBack.Concat(market.BetsLay).Concat(market.UnmatchedBets).Any(b => b.SelectionId == everton.Id && b.Side == side && b.Stake == Math.Round(Math.Abs(profit) / 5.2, 2)))), "the Hedge cell did not close with the green-up stake");
+                Assert.Equal(string.Empty, NewErrors(app));
+            }
+            finally
+            {
+                ShowView(app, "gridButton");
+                CloseMarket(app, market.Id);
+            }
+        }
+
+        [Fact]
         public void TickOffsetClosesAMatchedBetAndTheStopLossFiresAndCancelsIt()
         {
             Market market = OpenMarket(app, Race);
