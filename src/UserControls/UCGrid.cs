@@ -1879,6 +1879,12 @@ namespace CALTADEX.WindowsApp.UserControls
                     infoDataGridView.Columns["Image"].Visible = market.EventId == "7";
                     infoDataGridView.Columns["Number"].Visible = infoDataGridView.Columns["Star"].Visible = market.EventId == "7" || market.EventId == "4339";
 
+                    // The profit, what-if and level columns are pointed at either the commission
+                    // or the plain properties, so one grid serves both settings.
+                    infoDataGridView.Columns["SelectionProfit"].DataPropertyName = ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "ProfitCommission" : "Profit";
+                    infoDataGridView.Columns["SelectionProfitWhatIf"].DataPropertyName = ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "ProfitWhatIfCommission" : "ProfitWhatIf";
+                    infoDataGridView.Columns["SelectionLevel"].DataPropertyName = ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "LevelCommission" : "Level";
+
                     // AutoGenerateColumns was already turned off in Load, so binding fills only
                     // the designer columns through their DataPropertyName.
                     infoDataGridView.DataSource = market.Selections;
@@ -1886,12 +1892,6 @@ namespace CALTADEX.WindowsApp.UserControls
 
                     // Clear selection (problema do runner que nasce selecionado)
                     infoDataGridView.ClearSelection();
-
-                    // The profit, what-if and level columns are pointed at either the commission
-                    // or the plain properties, so one grid serves both settings.
-                    infoDataGridView.Columns["SelectionProfit"].DataPropertyName = ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "ProfitCommission" : "Profit";
-                    infoDataGridView.Columns["SelectionProfitWhatIf"].DataPropertyName = ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "ProfitWhatIfCommission" : "ProfitWhatIf";
-                    infoDataGridView.Columns["SelectionLevel"].DataPropertyName = ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "LevelCommission" : "Level";
 
                     // The header tooltips are set on every render from MainFormStrings, so they
                     // follow the current language.
@@ -1919,6 +1919,11 @@ namespace CALTADEX.WindowsApp.UserControls
                 infoDataGridView.Columns["SelectionProfit"].DataPropertyName = active ? "ProfitCommission" : "Profit";
                 infoDataGridView.Columns["SelectionProfitWhatIf"].DataPropertyName = active ? "ProfitWhatIfCommission" : "ProfitWhatIf";
                 infoDataGridView.Columns["SelectionLevel"].DataPropertyName = active ? "LevelCommission" : "Level";
+                // Mono's grid keeps the properties it bound when DataSource was set, so the grid is
+                // bound again to what it shows (nothing, when locked).
+                object dataSource = infoDataGridView.DataSource;
+                infoDataGridView.DataSource = null;
+                infoDataGridView.DataSource = dataSource;
             }
             catch (Exception ex)
             {

@@ -1262,6 +1262,8 @@ namespace CALTADEX.WindowsApp.UserControls
                     // would flip the columns and the overround labels again.
                     this.ladderDataGridView.SuspendLayout();
                     this.ladderDataGridView.Columns["Lay"].DisplayIndex = 4;
+                    // Back goes to the front first, as in ReverseLadder, so Mono keeps Odd after it.
+                    this.ladderDataGridView.Columns["Back"].DisplayIndex = 0;
                     this.ladderDataGridView.Columns["Back"].DisplayIndex = 1;
                     this.ladderDataGridView.ResumeLayout();
                     this.ladderDataGridView.Refresh();
@@ -1463,6 +1465,9 @@ namespace CALTADEX.WindowsApp.UserControls
                 int buffer = ladderDataGridView.Columns["Lay"].DisplayIndex;
                 ladderDataGridView.SuspendLayout();
                 ladderDataGridView.Columns["Lay"].DisplayIndex = ladderDataGridView.Columns["Back"].DisplayIndex;
+                // Back goes to the front first, so that its last move is to the right, which Mono
+                // lays out as .NET does (Mono breaks ties in DisplayIndex by column order).
+                ladderDataGridView.Columns["Back"].DisplayIndex = 0;
                 ladderDataGridView.Columns["Back"].DisplayIndex = buffer;
                 ladderDataGridView.ResumeLayout();
                 ladderDataGridView.Refresh();
@@ -1575,6 +1580,11 @@ namespace CALTADEX.WindowsApp.UserControls
             {
                 // Hedge
                 ladderDataGridView.Columns["Hedge"].DataPropertyName = active ? "HedgeCommission" : "Hedge";
+                // Mono's grid keeps the property it bound when DataSource was set, so it is bound
+                // again, and centred and highlighted again as after Render.
+                ladderDataGridView.DataSource = null;
+                ladderDataGridView.DataSource = this.selection.LadderData;
+                this.centerLadderTimer.Change(200, -1);
 
                 // Profit
                 DataBindings.Remove(DataBindings["Profit"]);

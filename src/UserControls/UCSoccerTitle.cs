@@ -530,15 +530,16 @@ namespace CALTADEX.WindowsApp.UserControls
 
         /// <summary>
         /// Runs on a thread-pool thread through the one-shot liveScoresTimer, and each run
-        /// schedules the next one at the end. scoreId is captured at the start so the pass can tell
-        /// whether the market's ScoreId changed while it ran. That happens when this pass finds the
-        /// match for the first time, or when Render swaps in another market.
+        /// schedules the next one at the end. The market and its scoreId are captured at the start
+        /// so the pass can tell whether the ScoreId changed while it ran, which happens when this
+        /// pass finds the match for the first time, and whether Render swapped in another market.
         /// </summary>
         private void liveScoresCallback(Object state)
         {
             CultureManager.SetCurrentThreadCulture();
             DateTime startTime = DateTime.Now;
 
+            Market market = this.market;
             string scoreId = market.ScoreId;
             bool needToUpdateRecordData = false;
             try
@@ -705,7 +706,7 @@ namespace CALTADEX.WindowsApp.UserControls
                     // market.ScoreId is the new id, so nothing is drawn yet. The
                     // needToUpdateRecordData flag makes the next pass come after 1000 ms, and that
                     // pass queries by id.
-                    if (node != null && market.ScoreId.Equals(scoreId))
+                    if (node != null && market == this.market && market.ScoreId.Equals(scoreId))
                     {
                         this.lsNode = node;
                         int homeScore = 0;
@@ -790,7 +791,7 @@ namespace CALTADEX.WindowsApp.UserControls
                         // refresh.
                         market.HasScores = true;
 
-                        if (market.ScoreId.Equals(scoreId))
+                        if (market == this.market && market.ScoreId.Equals(scoreId))
                             this.RefreshScoreData(node);
                     }
                 }
@@ -804,11 +805,11 @@ namespace CALTADEX.WindowsApp.UserControls
             }
 
             // After Locked, isLocked is true and the timer is not rearmed, so polling stops after
-            // the pass in flight. When Render has moved to another market, market.ScoreId usually
-            // no longer equals scoreId, so this old chain ends and the one Render started goes on.
+            // the pass in flight. When Render has moved to another market, this pass's market is no
+            // longer the one shown, so this old chain ends and the one Render started goes on.
             if (!this.isLocked)
             {
-                if (market.ScoreId.Equals(scoreId) || needToUpdateRecordData)
+                if (market == this.market && market.ScoreId.Equals(scoreId) || needToUpdateRecordData)
                 {
                     // Keeps about timerDelay between pass starts by subtracting how long this pass
                     // took. For example, 30000 - 1200 ms elapsed gives a wait of 28800 ms, and a

@@ -279,11 +279,11 @@ namespace CALTADEX.WindowsApp.UserControls
                     Bet removeBet = market.UnmatchedBets.FirstOrDefault(l => l.Id == betId);
                     if (removeBet != null)
                     {
-                        ((BaseForm)this.ParentForm).CancelBetAsyncRequest(new List<Bet>() { removeBet });
                         // The cancel is requested before the replacement is placed. The
                         // replacement keeps the original's selection, side, handicap and wallet,
                         // and takes odds, stake and persistence from the editor.
                         Bet placeBet = new Bet(DateTime.Now.Ticks.ToString(), "0", market.Id, removeBet.SelectionId, removeBet.Side, Convert.ToDouble(oddsDomainUpDown.Text), Convert.ToDouble(stakeTextBox.Text), false, DateTime.Now, persistenceCheckBox.Checked ? PersistenceType.PERSIST : PersistenceType.LAPSE, removeBet.Handicap, ((BaseForm)this.ParentForm).BetDefinition.FractionalOdds, removeBet.Wallet);
+                        ((BaseForm)this.ParentForm).CancelBetAsyncRequest(new List<Bet>() { removeBet });
                         // The name, tick offsets and stop losses are copied so the replacement bet
                         // carries the same settings as the one it replaces.
                         placeBet.SelectionName = removeBet.SelectionName;

@@ -238,6 +238,16 @@ namespace CALTADEX.WindowsApp.Tests
                 Assert.True(AppFixture.WaitFor(() => app.Ui(() => !market.UnmatchedBets.Contains(bet))));
                 Assert.Equal(OrderStatus.EXECUTION_COMPLETE, Orders().First(l => l.BetId == bet.Id).Status);
 
+                // An empty stake fails before anything is sent: the bet stays at the exchange.
+                ClickUnmatched(panel, edited, "OddText");
+                app.Ui(() =>
+                {
+                    AppFixture.Get<TextBox>(panel, "stakeTextBox").Text = string.Empty;
+                    AppFixture.Call(panel, "okPictureBox_Click", null, EventArgs.Empty);
+                });
+                Assert.False(AppFixture.WaitFor(() => Orders().First(l => l.BetId == edited.Id).Status != OrderStatus.EXECUTABLE, 2000), "the bet was cancelled");
+                errors = AppFixture.Errors().Length;
+
                 // The remove column cancels the bet.
                 ClickUnmatched(panel, edited, "RemoveBet");
                 Assert.True(AppFixture.WaitFor(() => app.Ui(() => !market.UnmatchedBets.Contains(edited))), "the bet was not cancelled");

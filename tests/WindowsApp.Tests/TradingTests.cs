@@ -466,14 +466,21 @@ namespace CALTADEX.WindowsApp.Tests
                 ClickCell(app, ladder, "Back", 1.76);
                 Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.BetsBack.Any(b => b.SelectionId == tottenham.Id && b.Stake == 2.5))), "the ladder did not bet its stake");
 
-                // Reverse swaps the back and lay columns; the runner menu shows another runner.
+                // Reverse swaps back and lay around the odds; the runner menu shows another runner.
                 DataGridView grid = AppFixture.Get<DataGridView>(ladder, "ladderDataGridView");
-                Func<bool> layFirst = () => app.Ui(() => grid.Columns["Lay"].DisplayIndex < grid.Columns["Back"].DisplayIndex);
-                bool before = layFirst();
+                Func<string> order = () => app.Ui(() => string.Concat(new[] { "Lay", "Odd", "Back" }.OrderBy(c => grid.Columns[c].DisplayIndex).Select(c => c[0])));
+                string before = order();
                 app.Ui(() => app.Main.ReverseLadders());
-                Assert.NotEqual(before, layFirst());
+                Assert.Equal(string.Concat(before.Reverse()), order());
                 app.Ui(() => app.Main.ReverseLadders());
-                Assert.Equal(before, layFirst());
+                Assert.Equal(before, order());
+                // The commission setting switches the Hedge column between net and gross at once.
+                foreach (bool net in new[] { !bets.BetfairCommission, bets.BetfairCommission })
+                {
+                    app.Ui(() => app.Main.SetBetfairCommission(net));
+                    LadderInfo at150 = tottenham.LadderData[RowOf(1.5)];
+                    Assert.Equal(net ? at150.HedgeCommission : at150.Hedge, app.Ui(() => grid.Rows[RowOf(1.5)].Cells["Hedge"].Value));
+                }
                 Selection everton = market.Selections.First(s => s.Name == "Everton");
                 app.Ui(() => Invoke(ladder, "oToolStripMenuItem_Click", new ToolStripMenuItem { Tag = everton }, EventArgs.Empty));
                 Assert.Equal(everton.Id, app.Ui(() => ladder.SelectionId));
