@@ -315,7 +315,8 @@ namespace CALTADEX.WindowsApp.UserControls
         {
             try
             {
-                if (e.RowIndex > -1 && liveNowDataGridView.Rows.Count > e.RowIndex && liveNowDataGridView.Rows[e.RowIndex].Cells.Count > 0)
+                // Right and middle clicks are MouseDown's (Mono raises CellClick for them too).
+                if ((Control.MouseButtons & (MouseButtons.Right | MouseButtons.Middle)) == 0 && e.RowIndex > -1 && liveNowDataGridView.Rows.Count > e.RowIndex && liveNowDataGridView.Rows[e.RowIndex].Cells.Count > 0)
                 {
                     if (liveNowDataGridView.Rows[e.RowIndex].Cells[0] != null)
                     {

@@ -70,6 +70,8 @@ namespace CALTADEX.WindowsApp.UserControls
             this.titleLabel.Name = "titleLabel";
             this.titleLabel.DragDrop += new System.Windows.Forms.DragEventHandler(this.titleLabel_DragDrop);
             this.titleLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.titleLabel_MouseDown);
+            this.titleLabel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.titleLabel_MouseMove);
+            this.titleLabel.Click += new System.EventHandler(this.titleLabel_Click);
             this.titleLabel.DragEnter += new System.Windows.Forms.DragEventHandler(this.titleLabel_DragEnter);
             // 
             // imageList2

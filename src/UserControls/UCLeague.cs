@@ -43,6 +43,8 @@ namespace CALTADEX.WindowsApp.UserControls
             set { this.controlIndex = value; }
         }
 
+        private Rectangle dragBox;
+
         public UCLeague()
         {
             InitializeComponent();
@@ -95,7 +97,8 @@ namespace CALTADEX.WindowsApp.UserControls
         {
             try
             {
-                if (liveNowDataGridView.Rows.Count > e.RowIndex && liveNowDataGridView.Rows[e.RowIndex].Cells.Count > 0 && liveNowDataGridView.Rows[e.RowIndex].Cells[0] != null)
+                // Right and middle clicks are MouseDown's (Mono raises CellClick for them too).
+                if ((Control.MouseButtons & (MouseButtons.Right | MouseButtons.Middle)) == 0 && liveNowDataGridView.Rows.Count > e.RowIndex && liveNowDataGridView.Rows[e.RowIndex].Cells.Count > 0 && liveNowDataGridView.Rows[e.RowIndex].Cells[0] != null)
                 {
                     // Column 0 is MarketId, bound to "Id". Reordering the designer columns changes
                     // what is read here.
@@ -190,6 +193,7 @@ namespace CALTADEX.WindowsApp.UserControls
 
             HashSet<MarketProjection> marketProjection = new HashSet<MarketProjection>();
             marketProjection.Add(MarketProjection.MARKET_START_TIME);
+            marketProjection.Add(MarketProjection.MARKET_DESCRIPTION);
 
             // The clicked row's start date travels as the async state and is read back in the
             // callback to filter the markets.
@@ -315,17 +319,30 @@ namespace CALTADEX.WindowsApp.UserControls
 
         private void titleLabel_MouseDown(object sender, MouseEventArgs e)
         {
+            // The drag starts only once the pointer leaves this box with the button held.
+            dragBox = new Rectangle(new Point(e.X - SystemInformation.DragSize.Width / 2, e.Y - SystemInformation.DragSize.Height / 2), SystemInformation.DragSize);
+        }
+
+        private void titleLabel_MouseMove(object sender, MouseEventArgs e)
+        {
             try
             {
-                // DoDragDrop blocks until the drop. A press released over the same title ends in
+                // DoDragDrop blocks until the drop. A drag released over the same title ends in
                 // titleLabel_DragDrop with source equal to destination.
-                this.DoDragDrop(this, DragDropEffects.Move);
+                if (e.Button != MouseButtons.None && !dragBox.Contains(e.Location))
+                    this.DoDragDrop(this, DragDropEffects.Move);
             }
             catch (Exception ex)
             {
                 if (ParentForm != null)
                     ((BaseForm)this.ParentForm).AddErrorToList(ex.ToString());
             }
+        }
+
+        private void titleLabel_Click(object sender, EventArgs e)
+        {
+            // A plain click does what a drop on its own title does.
+            titleLabel_DragDrop(titleLabel, new DragEventArgs(new DataObject(this), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
         }
 
         private void titleLabel_DragEnter(object sender, DragEventArgs e)

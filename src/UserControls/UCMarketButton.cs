@@ -38,6 +38,7 @@ namespace CALTADEX.WindowsApp.UserControls
         private string info;
         private int controlIndex;
         private double profit;
+        private Rectangle dragBox;
 
         private IContainer components;
         private ImageButton closeButton;
@@ -363,11 +364,17 @@ namespace CALTADEX.WindowsApp.UserControls
 
         private void favoriteLabel_MouseDown(object sender, MouseEventArgs e)
         {
+            // A drag carrying this button starts only once the pointer leaves this box with the
+            // button held (favoriteLabel_MouseMove); a plain click arrives through nameLabel_Click.
+            dragBox = new Rectangle(new Point(e.X - SystemInformation.DragSize.Width / 2, e.Y - SystemInformation.DragSize.Height / 2), SystemInformation.DragSize);
+        }
+
+        private void favoriteLabel_MouseMove(object sender, MouseEventArgs e)
+        {
             try
             {
-                // Every mouse-down starts a drag carrying this button. A plain click therefore
-                // ends as a drop on the same button.
-                DoDragDrop(this, DragDropEffects.Move);
+                if (e.Button != MouseButtons.None && !dragBox.Contains(e.Location))
+                    DoDragDrop(this, DragDropEffects.Move);
             }
             catch (Exception ex)
             {
@@ -441,8 +448,7 @@ namespace CALTADEX.WindowsApp.UserControls
                     }
                     else
                     {
-                        // Dropping on itself is how a click arrives once MouseDown has started a
-                        // drag.
+                        // A drag that ends on itself counts as a click.
                         OnClick(null);
                     }
                 }
@@ -509,6 +515,8 @@ namespace CALTADEX.WindowsApp.UserControls
             this.nameLabel.MouseLeave += new EventHandler(this.UCMarketButton_MouseLeave);
             this.nameLabel.DragDrop += new DragEventHandler(this.favoriteLabel_DragDrop);
             this.nameLabel.MouseDown += new MouseEventHandler(this.favoriteLabel_MouseDown);
+            this.nameLabel.MouseMove += new MouseEventHandler(this.favoriteLabel_MouseMove);
+            this.nameLabel.Click += new EventHandler(this.nameLabel_Click);
             this.nameLabel.DragEnter += new DragEventHandler(this.favoriteLabel_DragEnter);
             this.nameLabel.MouseEnter += new EventHandler(this.UCMarketButton_MouseEnter);
             // 
@@ -527,6 +535,8 @@ namespace CALTADEX.WindowsApp.UserControls
             this.typeLabel.MouseLeave += new EventHandler(this.UCMarketButton_MouseLeave);
             this.typeLabel.DragDrop += new DragEventHandler(this.favoriteLabel_DragDrop);
             this.typeLabel.MouseDown += new MouseEventHandler(this.favoriteLabel_MouseDown);
+            this.typeLabel.MouseMove += new MouseEventHandler(this.favoriteLabel_MouseMove);
+            this.typeLabel.Click += new EventHandler(this.nameLabel_Click);
             this.typeLabel.DragEnter += new DragEventHandler(this.favoriteLabel_DragEnter);
             this.typeLabel.MouseEnter += new EventHandler(this.UCMarketButton_MouseEnter);
             // 
@@ -561,6 +571,8 @@ namespace CALTADEX.WindowsApp.UserControls
             this.favoriteLabel.MouseLeave += new EventHandler(this.UCMarketButton_MouseLeave);
             this.favoriteLabel.DragDrop += new DragEventHandler(this.favoriteLabel_DragDrop);
             this.favoriteLabel.MouseDown += new MouseEventHandler(this.favoriteLabel_MouseDown);
+            this.favoriteLabel.MouseMove += new MouseEventHandler(this.favoriteLabel_MouseMove);
+            this.favoriteLabel.Click += new EventHandler(this.nameLabel_Click);
             this.favoriteLabel.DragEnter += new DragEventHandler(this.favoriteLabel_DragEnter);
             this.favoriteLabel.MouseEnter += new EventHandler(this.UCMarketButton_MouseEnter);
             // 

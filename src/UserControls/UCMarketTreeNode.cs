@@ -268,6 +268,9 @@ namespace CALTADEX.WindowsApp.UserControls
                 // image 1 is shown while collapsed, 0 while expanded.
                 titleButton.ImageIndex = Height > 26 ? 1 : 0;
 
+                // Once loaded, nodes are kept and only collapsed, and no request is made. They
+                // collapse before the height is taken, since BeforeCollapse resizes this control.
+                marketsTreeView.CollapseAll();
                 parentControl.SuspendLayout();
                 var tempHeight = Height;
                 titleButton.Height = Height > 26 ? 24 : 25;
@@ -293,11 +296,6 @@ namespace CALTADEX.WindowsApp.UserControls
                     waitNode.ImageIndex = waitNode.SelectedImageIndex = 2;
                     marketsTreeView.Nodes.Add(waitNode);
                     ListCompetitionsAsyncRequest(eventType.Id, waitNode);
-                }
-                else
-                {
-                    // Once loaded, nodes are kept and only collapsed, and no request is made.
-                    marketsTreeView.CollapseAll();
                 }
                 
                 ResumeLayout();
@@ -625,6 +623,12 @@ namespace CALTADEX.WindowsApp.UserControls
                 SuspendLayout();
                 titleButton.ImageIndex = 1;
 
+                // Collapsed before the height is taken, since BeforeCollapse resizes this control.
+                if (marketsTreeView.Nodes.Count != 0)
+                {
+                    marketsTreeView.CollapseAll();
+                }
+
                 parentControl.SuspendLayout();
                 var tempHeight = Height;
                 titleButton.Height = 24;
@@ -639,11 +643,6 @@ namespace CALTADEX.WindowsApp.UserControls
                 titleButton.BackgroundImage = isExpanded
                     ? Resources.base_lista_extensivel_hv
                     : Resources.base_lista_extensivel1;
-                
-                if (marketsTreeView.Nodes.Count != 0)
-                {
-                    marketsTreeView.CollapseAll();
-                }
 
                 ResumeLayout();
             }

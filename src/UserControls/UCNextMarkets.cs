@@ -275,7 +275,8 @@ namespace CALTADEX.WindowsApp.UserControls
         {
             try
             {
-                if (e.RowIndex >= 0 && liveNowDataGridView.Rows.Count > e.RowIndex && liveNowDataGridView.Rows[e.RowIndex].Cells.Count > 0 && liveNowDataGridView.Rows[e.RowIndex].Cells[0] != null)
+                // Right and middle clicks are MouseDown's (Mono raises CellClick for them too).
+                if ((Control.MouseButtons & (MouseButtons.Right | MouseButtons.Middle)) == 0 && e.RowIndex >= 0 && liveNowDataGridView.Rows.Count > e.RowIndex && liveNowDataGridView.Rows[e.RowIndex].Cells.Count > 0 && liveNowDataGridView.Rows[e.RowIndex].Cells[0] != null)
                 {
                     // Cells[0] is the MarketId column, the first column added. Exceptions here go
                     // to the form's error list.

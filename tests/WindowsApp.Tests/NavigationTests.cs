@@ -44,6 +44,15 @@ namespace CALTADEX.WindowsApp.Tests
                 System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["MarketDetail"].Index, row, false);
                 AppFixture.Call(app.Main.ucHome, "liveNowDataGridView_MouseDown", grid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0));
             });
+            // Mono raises CellClick too, while the button is down: it opens nothing.
+            System.Reflection.FieldInfo held = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("MouseState", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            app.Ui(() =>
+            {
+                held.SetValue(null, MouseButtons.Right);
+                AppFixture.Call(app.Main.ucHome, "liveNowDataGridView_CellClick", grid, new DataGridViewCellEventArgs(2, row));
+                held.SetValue(null, MouseButtons.None);
+            });
+            Assert.True(app.Ui(() => app.Main.ucHome.Visible));
             ContextMenuStrip menu = AppFixture.Get<ContextMenuStrip>(app.Main.ucHome, "marketsContextMenuStrip");
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => menu.Items.Count == 2 && menu.Items[0].Tag is MarketCatalogue)), "the event's markets were not listed");
             Assert.Equal(new[] { "Match Odds", "Over/Under 2.5 Goals" }, app.Ui(() => menu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray()));
@@ -118,9 +127,9 @@ namespace CALTADEX.WindowsApp.Tests
             app.Ui(() => tree.SelectedNode = match.Nodes.Cast<TreeNode>().First(n => n.Text == "Over/Under 2.5 Goals"));
             WaitForMarket("1.100000002");
             AssertNoNewErrors(mark);
+            // Closing it goes home, which folds each sport back to its title.
             CloseAllMarkets();
-            app.Ui(() => AppFixture.Call(racing, "toggleSubMenu_Click", null, EventArgs.Empty));
-            app.Ui(() => AppFixture.Call(soccer, "toggleSubMenu_Click", null, EventArgs.Empty));
+            Assert.Equal(26, app.Ui(() => soccer.Height));
         }
 
 
@@ -138,8 +147,8 @@ namespace CALTADEX.WindowsApp.Tests
             UCMarketButton tennisButton = SportButton("2");
             Assert.Contains("Soccer:1|", Properties.Settings.Default.MenuFavoritesENSetting);
 
-            // A click (a drop on itself) shows that sport only.
-            app.Ui(() => AppFixture.Call(soccerButton, "favoriteLabel_DragDrop", AppFixture.Get(soccerButton, "favoriteLabel"), Drop(soccerButton)));
+            // A click shows that sport only.
+            app.Ui(() => AppFixture.Call(AppFixture.Get(soccerButton, "favoriteLabel"), "OnClick", EventArgs.Empty));
             Assert.True(WaitForHome(ids => ids.Contains("1.100000003") && !ids.Contains("1.100000005")), "the home page did not show soccer only");
             Assert.Equal("Soccer", app.Ui(() => app.Main.ucHome.Sport));
             // With the sport's results: today's markets that have started.
@@ -190,6 +199,18 @@ namespace CALTADEX.WindowsApp.Tests
             // Each block spans the sidebar.
             Assert.Equal(app.Ui(() => app.Main.ucSidebar.Width), app.Ui(() => premier.Width));
             Assert.Equal(new[] { "1.100000001", "1.100000003" }, app.Ui(() => Rows(AppFixture.Get<DataGridView>(premier, "liveNowDataGridView")).Select(m => m.Id).OrderBy(l => l).ToArray()));
+
+            // A click on a title opens the block; a right-click on a market lists its event's markets.
+            app.Ui(() => AppFixture.Call(AppFixture.Get(premier, "titleLabel"), "OnClick", EventArgs.Empty));
+            Assert.Equal(187, app.Ui(() => premier.Height));
+            DataGridView premierGrid = AppFixture.Get<DataGridView>(premier, "liveNowDataGridView");
+            app.Ui(() =>
+            {
+                System.Drawing.Rectangle cell = premierGrid.GetCellDisplayRectangle(1, 0, false);
+                AppFixture.Call(premier, "liveNowDataGridView_MouseDown", premierGrid, new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0));
+            });
+            ContextMenuStrip menu = AppFixture.Get<ContextMenuStrip>(premier, "marketsContextMenuStrip");
+            Assert.True(AppFixture.WaitFor(() => app.Ui(() => menu.Items.Count == 2 && menu.Items[0].Tag is MarketCatalogue)), "the event's markets were not listed");
 
             // Dragging one title onto the other swaps the blocks.
             string[] before = LeagueOrder();
@@ -264,7 +285,7 @@ namespace CALTADEX.WindowsApp.Tests
 
             // A click on the other tab switches to it.
             UCMarketButton tab = app.Ui(() => app.Main.ucMenu.marketsPanel.Controls.OfType<UCMarketButton>().First(b => b.MarketId == "1.100000003"));
-            app.Ui(() => AppFixture.Call(app.Main.ucMenu, "ucMarketButton_Click", tab, EventArgs.Empty));
+            app.Ui(() => AppFixture.Call(AppFixture.Get(tab, "nameLabel"), "OnClick", EventArgs.Empty));
             WaitForMarket("1.100000003");
             // Its load ends before the tab is closed; a later one would bring the tab back.
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => app.Main.CurrentMarket != null && app.Main.CurrentMarket.Id == "1.100000003")), "the market did not load");
