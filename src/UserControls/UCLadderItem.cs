@@ -1202,6 +1202,9 @@ namespace CALTADEX.WindowsApp.UserControls
                 this.ladderDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 this.ladderDataGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
 
+                // Hedge (named before binding: Mono's grid keeps the property bound then)
+                this.ladderDataGridView.Columns["Hedge"].DataPropertyName = ParentForm.BetDefinition.BetfairCommission ? "HedgeCommission" : "Hedge";
+
                 // Adicionando a referência para a nova Market
                 ladderDataGridView.DataSource = this.selection.LadderData;
                 ladderDataGridView.AllowUserToAddRows = false;
@@ -1245,9 +1248,6 @@ namespace CALTADEX.WindowsApp.UserControls
 
                 // Matched
                 this.DataBindings.Add(new Binding("TotalMatched", this.selection, "TotalMatchedText"));
-
-                // Hedge
-                this.ladderDataGridView.Columns["Hedge"].DataPropertyName = ParentForm.BetDefinition.BetfairCommission ? "HedgeCommission" : "Hedge";
 
                 // Show Fractional Odds
                 ladderDataGridView.Columns["Odd"].Visible = !ParentForm.BetDefinition.FractionalOdds;

@@ -791,6 +791,8 @@ namespace CALTADEX.WindowsApp.UserControls {
         ladderDataGridView.AutoGenerateColumns = false;
         ladderDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
         ladderDataGridView.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.None;
+        // Named before binding: Mono's grid keeps the property bound then.
+        ((DataGridViewTextBoxColumn)ladderDataGridView.Columns["Hedge"]).DataPropertyName = ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "HedgeCommission" : "Hedge";
         ladderDataGridView.DataSource = this.selection.LadderData;
         ladderDataGridView.AllowUserToAddRows = false;
         ladderDataGridView.ClearSelection();
@@ -825,7 +827,6 @@ namespace CALTADEX.WindowsApp.UserControls {
         DataBindings.Add(new Binding("BackOverround", this.selection, "BackOverroundText"));
         DataBindings.Add(new Binding("TotalMatched", this.selection, "TotalMatchedText"));
 
-        ((DataGridViewTextBoxColumn)ladderDataGridView.Columns["Hedge"]).DataPropertyName = ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "HedgeCommission" : "Hedge";
         // Only one of the decimal and fractional price columns is visible.
         ladderDataGridView.Columns["Odd"].Visible = !((BaseForm)ParentForm).BetDefinition.FractionalOdds;
         ladderDataGridView.Columns["OddFractional"].Visible = ((BaseForm)ParentForm).BetDefinition.FractionalOdds;
@@ -1026,6 +1027,11 @@ namespace CALTADEX.WindowsApp.UserControls {
     public void SetBetfairCommission(bool active) {
       try {
         ((DataGridViewTextBoxColumn)ladderDataGridView.Columns["Hedge"]).DataPropertyName = active ? "HedgeCommission" : "Hedge";
+        // Mono's grid keeps the property it bound when DataSource was set, so it is bound again,
+        // and centred again as after Render (as UCLadderItem does).
+        ladderDataGridView.DataSource = null;
+        ladderDataGridView.DataSource = this.selection.LadderData;
+        centerLadderTimer.Change(200, -1);
         // Each binding is removed and added again, since a second binding to Profit or WhatIf
         // would throw.
         DataBindings.Remove(DataBindings["Profit"]); DataBindings.Add(new Binding("Profit", selection, active ? "ProfitCommission" : "Profit"));
