@@ -157,7 +157,7 @@ namespace CALTADEX.WindowsApp.Tests
             // The balance timer fetched the stand-in's UK wallet (the new user starts at 0), the
             // API counter shows the calls of the last tick and starts again from 0.
             Assert.True(AppFixture.WaitFor(() => User.Available > 0));
-            app.Ui(() => User.APIs = 7);
+            app.Ui(() => { User.APIs = 7; AppFixture.Get<Label>(Info, "apisLabel").Text = ""; });
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Label>(Info, "apisLabel").Text) == "7"));
             Assert.NotEqual(7, User.APIs);
 
@@ -177,7 +177,7 @@ namespace CALTADEX.WindowsApp.Tests
             Assert.Equal(MainFormStrings.WaitMsg, app.Ui(() => { Call(Info, "refreshInfo_Click"); return AppFixture.Get<Label>(Info, "availableLabel").Text; }));
             Assert.True(AppFixture.WaitFor(() => User.Available > 0));
             // The reply reaches the label only through its binding to BetfairUser.AvailableText.
-            Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Label>(Info, "availableLabel").Text.Contains(((int)User.Available).ToString()))), "the balance label did not follow the funds reply");
+            Assert.True(AppFixture.WaitFor(() => app.Ui(() => Regex.Replace(AppFixture.Get<Label>(Info, "availableLabel").Text, @"\D", "") == Regex.Replace(User.Available.ToString("F2"), @"\D", ""))), "the balance label did not follow the funds reply");
 
             app.Ui(() => Call(Info, "auxPictureBox_Click"));
             try
@@ -398,11 +398,12 @@ namespace CALTADEX.WindowsApp.Tests
 
         /// <summary>
         /// The reported errors other than the failed fetches from hosts that can't be had here
-        /// (version manifest, live-video list).
+        /// (version manifest, live-video list) and a timer pass that was still running as the
+        /// session ended.
         /// </summary>
         private static string Faults()
         {
-            return string.Concat(Regex.Split(AppFixture.Errors(), @"(?m)^(?=\d{4}-\d\d-\d\d \d\d:\d\d:\d\d )").Where(entry => !entry.Contains("System.Net.WebException")));
+            return string.Concat(Regex.Split(AppFixture.Errors(), @"(?m)^(?=\d{4}-\d\d-\d\d \d\d:\d\d:\d\d )").Where(entry => !entry.Contains("System.Net.WebException") && !entry.Contains("NO_SESSION")));
         }
     }
 }
