@@ -454,6 +454,24 @@ namespace CALTADEX.WindowsApp.Tests
         }
 
         [Fact]
+        public void AHomeGridBoundWhileItsListFillsShowsEachMarketOnce()
+        {
+            GoHome();
+            DataGridView grid = HomeGrid();
+            // The bind's worker fills the list while the UI thread is busy; the grid is then bound
+            // halfway through, as an overlapping bind does.
+            app.Ui(() =>
+            {
+                app.Main.ucHome.RenderHome();
+                System.Threading.Thread.Sleep(1000);
+                AppFixture.Call(app.Main.ucHome, "RefreshList");
+            });
+            Assert.True(WaitForHome(ids => ids.Contains("1.100000001") && ids.Contains("1.100000005")));
+            System.Threading.Thread.Sleep(500);
+            Assert.Equal(HomeIds().Length, app.Ui(() => grid.Rows.Count));
+        }
+
+        [Fact]
         public void FavouritesAreWrittenAtExitInTheOrderShownAndReadBackInIt()
         {
             int mark = AppFixture.Errors().Length;
