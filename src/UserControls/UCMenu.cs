@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using CALTADEX.WindowsApp.Betfair;
 using TL.BetfairAPI.TO;
@@ -356,6 +357,11 @@ namespace CALTADEX.WindowsApp.UserControls
 							item.BackgroundImage = Properties.Resources.market;
 						}
 					}
+				}
+				else
+				{
+					// A market opened in the background keeps the tab it already has.
+					exists = marketsPanel.Controls.Cast<UCMarketButton>().Any(item => item.MarketId == market.Id);
 				}
 				
 		        if (!exists)

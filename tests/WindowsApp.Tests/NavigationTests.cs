@@ -58,13 +58,17 @@ namespace CALTADEX.WindowsApp.Tests
             Assert.Equal(new[] { "Match Odds", "Over/Under 2.5 Goals" }, app.Ui(() => menu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray()));
 
             // A middle click opens it in the background: a tab, and the home page stays.
-            app.Ui(() =>
+            Action middleClick = () => app.Ui(() =>
             {
                 System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["MarketDetail"].Index, row, false);
                 AppFixture.Call(app.Main.ucHome, "liveNowDataGridView_MouseDown", grid, new MouseEventArgs(MouseButtons.Middle, 1, cell.X + 2, cell.Y + 2, 0));
             });
+            middleClick();
             Assert.True(AppFixture.WaitFor(() => app.Ui(() => app.Main.ucMenu.marketsPanel.Controls.OfType<UCMarketButton>().Any(b => b.MarketId == "1.100000001" && !b.Selected))), "no background tab");
             Assert.True(app.Ui(() => app.Main.ucHome.Visible));
+            // Again: the market keeps its one tab.
+            middleClick();
+            Assert.False(AppFixture.WaitFor(() => app.Ui(() => app.Main.ucMenu.marketsPanel.Controls.Count > 1), 3000), "a second tab");
 
             // A click on a row opens that market.
             app.Ui(() => AppFixture.Call(app.Main.ucHome, "liveNowDataGridView_CellClick", grid, new DataGridViewCellEventArgs(2, row)));
