@@ -837,6 +837,8 @@ namespace CALTADEX.WindowsApp.UserControls {
         if (((BaseForm)ParentForm).BetDefinition.ReverseLadder && ladderDataGridView.Columns["Back"].DisplayIndex != 2) {
           ladderDataGridView.SuspendLayout();
           ladderDataGridView.Columns["Lay"].DisplayIndex = 5;
+          // Back goes to the front first, as in ReverseLadder, so Mono keeps Odd after it.
+          ladderDataGridView.Columns["Back"].DisplayIndex = 0;
           ladderDataGridView.Columns["Back"].DisplayIndex = 2;
           ladderDataGridView.ResumeLayout();
           ladderDataGridView.Refresh();
@@ -987,6 +989,9 @@ namespace CALTADEX.WindowsApp.UserControls {
         int currentValueInt = ladderDataGridView.Columns["Lay"].DisplayIndex;
         ladderDataGridView.SuspendLayout();
         ladderDataGridView.Columns["Lay"].DisplayIndex = ladderDataGridView.Columns["Back"].DisplayIndex;
+        // Back goes to the front first, so that its last move is to the right, which Mono lays out
+        // as .NET does (Mono breaks ties in DisplayIndex by column order).
+        ladderDataGridView.Columns["Back"].DisplayIndex = 0;
         ladderDataGridView.Columns["Back"].DisplayIndex = currentValueInt;
         ladderDataGridView.ResumeLayout();
         ladderDataGridView.Refresh();
