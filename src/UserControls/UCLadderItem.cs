@@ -1232,10 +1232,10 @@ namespace CALTADEX.WindowsApp.UserControls
                 this.DataBindings.Add(new Binding("SelectionName", this.selection, "NameComplete"));
                 
                 // Profit
-                this.DataBindings.Add(new Binding("Profit", this.selection, ParentForm.BetDefinition.BetfairCommission ? "ProfitCommission" : "Profit"));
+                this.DataBindings.Add(new Binding("Profit", this.selection, ParentForm.BetDefinition.BetfairCommission ? "ProfitCommission" : "Profit", false, DataSourceUpdateMode.Never));
 
                 // WhatIf
-                this.DataBindings.Add(new Binding("WhatIf", this.selection, ParentForm.BetDefinition.BetfairCommission ? "ProfitWhatIfCommission" : "ProfitWhatIf"));
+                this.DataBindings.Add(new Binding("WhatIf", this.selection, ParentForm.BetDefinition.BetfairCommission ? "ProfitWhatIfCommission" : "ProfitWhatIf", false, DataSourceUpdateMode.Never));
 
                 // Layer Odd
                 this.DataBindings.Add(new Binding("LayOverround", this.selection, "LayOverroundText"));
@@ -1590,11 +1590,13 @@ namespace CALTADEX.WindowsApp.UserControls
                 DataBindings.Remove(DataBindings["Profit"]);
                 // A binding's data member cannot be changed in place, so the old binding is
                 // removed and a new one added.
-                DataBindings.Add(new Binding("Profit", this.selection, active ? "ProfitCommission" : "Profit"));
+                // They only show the selection's figures: under Mono a removed binding still writes
+                // the control's value back as it loses focus, so none writes back (Never).
+                DataBindings.Add(new Binding("Profit", this.selection, active ? "ProfitCommission" : "Profit", false, DataSourceUpdateMode.Never));
 
                 // WhatIf
                 DataBindings.Remove(DataBindings["WhatIf"]);
-                DataBindings.Add(new Binding("WhatIf", this.selection, active ? "ProfitWhatIfCommission" : "ProfitWhatIf"));
+                DataBindings.Add(new Binding("WhatIf", this.selection, active ? "ProfitWhatIfCommission" : "ProfitWhatIf", false, DataSourceUpdateMode.Never));
             }
             catch (Exception ex)
             {

@@ -820,8 +820,8 @@ namespace CALTADEX.WindowsApp.UserControls {
         DataBindings.Add(new Binding("SelectionName", this.selection, "NameComplete"));
         // Profit and WhatIf follow the commission setting, and SetBetfairCommission rebinds them
         // when it changes.
-        DataBindings.Add(new Binding("Profit", this.selection, ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "ProfitCommission" : "Profit"));
-        DataBindings.Add(new Binding("WhatIf", this.selection, ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "ProfitWhatIfCommission" : "ProfitWhatIf"));
+        DataBindings.Add(new Binding("Profit", this.selection, ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "ProfitCommission" : "Profit", false, DataSourceUpdateMode.Never));
+        DataBindings.Add(new Binding("WhatIf", this.selection, ((BaseForm)ParentForm).BetDefinition.BetfairCommission ? "ProfitWhatIfCommission" : "ProfitWhatIf", false, DataSourceUpdateMode.Never));
         DataBindings.Add(new Binding("LayOverround", this.selection, "LayOverroundText"));
         DataBindings.Add(new Binding("LastPrice", this.selection, "LastPriceMatchedText"));
         DataBindings.Add(new Binding("BackOverround", this.selection, "BackOverroundText"));
@@ -1038,9 +1038,9 @@ namespace CALTADEX.WindowsApp.UserControls {
         ladderDataGridView.DataSource = this.selection.LadderData;
         centerLadderTimer.Change(200, -1);
         // Each binding is removed and added again, since a second binding to Profit or WhatIf
-        // would throw.
-        DataBindings.Remove(DataBindings["Profit"]); DataBindings.Add(new Binding("Profit", selection, active ? "ProfitCommission" : "Profit"));
-        DataBindings.Remove(DataBindings["WhatIf"]); DataBindings.Add(new Binding("WhatIf", selection, active ? "ProfitWhatIfCommission" : "ProfitWhatIf"));
+        // would throw. None writes back (Never), as a removed one still would under Mono.
+        DataBindings.Remove(DataBindings["Profit"]); DataBindings.Add(new Binding("Profit", selection, active ? "ProfitCommission" : "Profit", false, DataSourceUpdateMode.Never));
+        DataBindings.Remove(DataBindings["WhatIf"]); DataBindings.Add(new Binding("WhatIf", selection, active ? "ProfitWhatIfCommission" : "ProfitWhatIf", false, DataSourceUpdateMode.Never));
       } catch (Exception ex) {
         if (ParentForm != null) ((BaseForm)ParentForm).AddErrorToList(ex.ToString()); ;
       }

@@ -509,6 +509,10 @@ namespace CALTADEX.WindowsApp.Tests
                     LadderInfo at150 = tottenham.LadderData[RowOf(1.5)];
                     Assert.Equal(net ? at150.HedgeCommission : at150.Hedge, app.Ui(() => grid.Rows[RowOf(1.5)].Cells["Hedge"].Value));
                 }
+                // The runner's P&L only shows there: the ladder losing focus writes nothing back.
+                double[] profits = { tottenham.Profit, tottenham.ProfitCommission };
+                app.Ui(() => Invoke(ladder, "OnValidating", new System.ComponentModel.CancelEventArgs()));
+                Assert.Equal(profits, new[] { tottenham.Profit, tottenham.ProfitCommission });
                 Selection everton = market.Selections.First(s => s.Name == "Everton");
                 app.Ui(() => Invoke(ladder, "oToolStripMenuItem_Click", new ToolStripMenuItem { Tag = everton }, EventArgs.Empty));
                 Assert.Equal(everton.Id, app.Ui(() => ladder.SelectionId));
