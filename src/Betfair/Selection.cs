@@ -171,7 +171,8 @@ namespace CALTADEX.WindowsApp.Betfair
             }
         }
 
-        public string LastPriceMatchedText { get { return this.lastPriceMatched > 0 ? this.lastPriceMatched.ToString("0.00") : string.Empty; } }
+        // In the ladder's own price format (LadderInfo.OddText), which the ladder compares it with.
+        public string LastPriceMatchedText { get { return this.lastPriceMatched > 0 ? this.lastPriceMatched.ToString(this.lastPriceMatched < 4 ? "0.00" : this.lastPriceMatched < 20 ? "0.0" : "0") : string.Empty; } }
         public string LastPriceMatchedFractionalText { get { return this.lastPriceMatched > 0 ? ToolKit.Fractional(this.lastPriceMatched) : string.Empty; } }
 
         /// <summary>

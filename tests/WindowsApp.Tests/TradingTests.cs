@@ -518,6 +518,8 @@ namespace CALTADEX.WindowsApp.Tests
                 Assert.Equal(everton.Id, app.Ui(() => ladder.SelectionId));
                 // The ladder is centred on the runner's last price, 5.1.
                 Assert.True(AppFixture.WaitFor(() => app.Ui(() => RowOf(5.1) >= grid.FirstDisplayedScrollingRowIndex && RowOf(5.1) < grid.FirstDisplayedScrollingRowIndex + grid.DisplayedRowCount(false))), "the ladder was not centred");
+                // and highlights that price's cell, whose text it shows in the ladder's own format.
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => grid.Rows[RowOf(5.1)].Cells["Odd"].Value.Equals(ladder.LastPrice))), "the last price is not highlighted");
                 Assert.Equal(string.Empty, NewErrors(app));
             }
             finally
