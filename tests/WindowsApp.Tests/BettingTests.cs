@@ -318,7 +318,8 @@ namespace CALTADEX.WindowsApp.Tests
                 app.Ui(() => s.UpdateLadder(Prices(back, 50, 100), app.Main.BetDefinition.WOMMode));
                 app.Ui(() => app.Main.PlaceBet(NewBet(Side.BACK, 3.0, 10)));
                 Bet bet = WaitForUnmatched(market, Side.BACK, 3.0);
-                Assert.Equal(60, app.Ui(() => s.LadderData.First(l => l.Odd == 3.0).TrainingQueue));
+                // The worker that placed it queues it on the ladder just after.
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => s.LadderData.First(l => l.Odd == 3.0).TrainingQueue) == 60), "the practice bet was not queued behind 50");
                 app.Ui(() => s.UpdateLadder(Prices(back, 50, 165), app.Main.BetDefinition.WOMMode));
                 Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.BetsBack.Count == 2)), "the queue did not match the bet");
                 Assert.Equal(new[] { 5.0, 5.0 }, app.Ui(() => new[] { market.BetsBack.First().Stake, bet.Stake }));
