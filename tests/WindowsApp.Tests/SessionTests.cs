@@ -155,10 +155,12 @@ namespace CALTADEX.WindowsApp.Tests
             Assert.True(app.Ui(() => Main.ucHome.ucMarketTree.Controls.Count) > 0);
 
             // The balance timer fetched the stand-in's UK wallet (the new user starts at 0), the
-            // API counter shows the calls of the last tick and starts again from 0.
+            // API counter shows the calls of the last tick and starts again from 0. Calls made
+            // before the tick count too, so the label shows 7 or more.
             Assert.True(AppFixture.WaitFor(() => User.Available > 0));
             app.Ui(() => { User.APIs = 7; AppFixture.Get<Label>(Info, "apisLabel").Text = ""; });
-            Assert.True(AppFixture.WaitFor(() => app.Ui(() => AppFixture.Get<Label>(Info, "apisLabel").Text) == "7"));
+            int shown = 0;
+            Assert.True(AppFixture.WaitFor(() => int.TryParse(app.Ui(() => AppFixture.Get<Label>(Info, "apisLabel").Text), out shown) && shown >= 7), "the API counter was not shown");
             Assert.NotEqual(7, User.APIs);
 
             // The 60 s list refresh and the 15 min keep-alive, run as their timers run them.
