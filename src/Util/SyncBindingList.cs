@@ -22,39 +22,35 @@ namespace CALTADEX.WindowsApp.Util
 
         protected override void InsertItem(int index, T item)
         {
-            if (!this.Marshal(() => base.InsertItem(index, item)))
-                base.InsertItem(index, item);
+            this.Change(() => base.InsertItem(index, item));
         }
 
         protected override void RemoveItem(int index)
         {
-            if (!this.Marshal(() => base.RemoveItem(index)))
-                base.RemoveItem(index);
+            this.Change(() => base.RemoveItem(index));
         }
 
         protected override void SetItem(int index, T item)
         {
-            if (!this.Marshal(() => base.SetItem(index, item)))
-                base.SetItem(index, item);
+            this.Change(() => base.SetItem(index, item));
         }
 
         protected override void ClearItems()
         {
-            if (!this.Marshal(() => base.ClearItems()))
-                base.ClearItems();
+            this.Change(() => base.ClearItems());
         }
 
         /// <summary>
-        /// Runs the change on the control's thread when called from another one and the control
-        /// is still open; returns false when the caller must run it itself.
+        /// Runs the change on the control's thread when called from another one while the control
+        /// is open, and here otherwise.
         /// </summary>
-        private bool Marshal(System.Action change)
+        private void Change(System.Action change)
         {
             System.Windows.Forms.Control control = this.synchronizeInvoke as System.Windows.Forms.Control;
-            if (this.synchronizeInvoke == null || (control != null && control.IsDisposed) || !this.synchronizeInvoke.InvokeRequired)
-                return false;
-            this.synchronizeInvoke.Invoke(change, null);
-            return true;
+            if (this.synchronizeInvoke != null && (control == null || !control.IsDisposed) && this.synchronizeInvoke.InvokeRequired)
+                this.synchronizeInvoke.Invoke(change, null);
+            else
+                change();
         }
 
         protected override void OnListChanged(ListChangedEventArgs e)

@@ -496,12 +496,7 @@ namespace CALTADEX.WindowsApp.Tests
 
                 // Reverse swaps back and lay around the odds; the runner menu shows another runner.
                 DataGridView grid = AppFixture.Get<DataGridView>(ladder, "ladderDataGridView");
-                Func<string> order = () => app.Ui(() => string.Concat(new[] { "Lay", "Odd", "Back" }.OrderBy(c => grid.Columns[c].DisplayIndex).Select(c => c[0])));
-                string before = order();
-                app.Ui(() => app.Main.ReverseLadders());
-                Assert.Equal(string.Concat(before.Reverse()), order());
-                app.Ui(() => app.Main.ReverseLadders());
-                Assert.Equal(before, order());
+                AssertReverseSwapsBackAndLay(app, grid);
                 // The commission setting switches the Hedge column between net and gross at once.
                 foreach (bool net in new[] { !bets.BetfairCommission, bets.BetfairCommission })
                 {
@@ -676,6 +671,19 @@ namespace CALTADEX.WindowsApp.Tests
         {
             MethodInfo method = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             return method.Invoke(target, arguments);
+        }
+
+        /// <summary>
+        /// Reverse swaps the ladder's back and lay columns around the odds, and again back.
+        /// </summary>
+        internal static void AssertReverseSwapsBackAndLay(AppFixture app, DataGridView grid)
+        {
+            Func<string> order = () => app.Ui(() => string.Concat(new[] { "Lay", "Odd", "Back" }.OrderBy(c => grid.Columns[c].DisplayIndex).Select(c => c[0])));
+            string before = order();
+            app.Ui(() => app.Main.ReverseLadders());
+            Assert.Equal(string.Concat(before.Reverse()), order());
+            app.Ui(() => app.Main.ReverseLadders());
+            Assert.Equal(before, order());
         }
 
         private static UCLadderItem Ladder(AppFixture app, int n)

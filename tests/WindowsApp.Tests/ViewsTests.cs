@@ -216,13 +216,7 @@ namespace CALTADEX.WindowsApp.Tests
                 DataGridView grid = AppFixture.Get<DataGridView>(ladder, "ladderDataGridView");
                 Assert.True(AppFixture.WaitFor(() => app.Ui(() => chart.Visible && grid.DataSource == selection.LadderData)), "the chart view did not show");
 
-                // Reverse swaps back and lay around the odds, and back again.
-                Func<string> order = () => app.Ui(() => string.Concat(new[] { "Lay", "Odd", "Back" }.OrderBy(c => grid.Columns[c].DisplayIndex).Select(c => c[0])));
-                string first = order();
-                app.Ui(() => app.Main.ReverseLadders());
-                Assert.Equal(string.Concat(first.Reverse()), order());
-                app.Ui(() => app.Main.ReverseLadders());
-                Assert.Equal(first, order());
+                TradingTests.AssertReverseSwapsBackAndLay(app, grid);
 
                 // The ladder is centred on the last traded price.
                 int row = app.Ui(() => BetfairService.BetfairOdds.Count - 1 - BetfairService.GetOddIndex(3.5));
