@@ -296,12 +296,16 @@ namespace CALTADEX.WindowsApp.Tests
                 this.Click(title, "horseTimer_Tick");
                 Assert.Equal(app.Ui(() => panel.Width), app.Ui(() => bar.Width));
 
-                // In play each tick takes width / race time off the bar, the first tick none.
+                // In play each tick takes width / race time off the bar, the first tick none. The
+                // grid's refresh sets InPlay from its own thread, so it is set before each tick
+                // until three ticks have counted.
                 int width = app.Ui(() =>
                 {
-                    market.InPlay = true;
-                    for (int i = 0; i < 3; i++)
+                    for (int i = 0; i < 10 && Field<int>(title, "seconds") < 3; i++)
+                    {
+                        market.InPlay = true;
                         AppFixture.Call(title, "horseTimer_Tick", null, EventArgs.Empty);
+                    }
                     market.InPlay = false;
                     return bar.Width;
                 });
@@ -330,8 +334,12 @@ namespace CALTADEX.WindowsApp.Tests
                     app.Ui(() => side.toggleSubMenu_Click(null, null));
 
                 // The chart host can't be reached: the fetch fails and is dropped.
-                app.Ui(() => app.Main.SetActiveSelection(market.Selections[2]));
-                Assert.EndsWith(":: " + market.Selections[2].Name, app.Ui(() => Field<Control>(side, "titleButton").Text));
+                // Read in the same UI call, before a late render of the opening market can retitle it.
+                Assert.EndsWith(":: " + market.Selections[2].Name, app.Ui(() =>
+                {
+                    app.Main.SetActiveSelection(market.Selections[2]);
+                    return Field<Control>(side, "titleButton").Text;
+                }));
 
                 Control grid = Field<Control>(this.Detail, "ucGrid");
                 DataGridView view = Field<DataGridView>(grid, "infoDataGridView");
