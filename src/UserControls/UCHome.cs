@@ -64,6 +64,7 @@ namespace CALTADEX.WindowsApp.UserControls
         private string find;
 
         private Timer bindTimer;
+        private readonly object bindLock = new object();
         #endregion
 
         #region Constructor
@@ -783,6 +784,9 @@ namespace CALTADEX.WindowsApp.UserControls
         /// </summary>
         private void BindCallback(object state)
         {
+            // Binds that overlap (a view switch while a refresh runs) merge one after the other,
+            // so that none walks allMarkets while another changes it.
+            lock (bindLock)
             try
             {
                 if (((BaseForm)ParentForm).WindowState != FormWindowState.Minimized)
