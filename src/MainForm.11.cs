@@ -511,10 +511,9 @@ namespace CALTADEX.WindowsApp
                 // A null resolver stops the loaded XML from fetching external entities or DTDs.
                 xmlUpdate.XmlResolver = null;
                 xmlUpdate.Load(stream);
-                // SelectNodes("item") only matches item elements that are direct children of the
-                // document node. That means the root element itself must be named item, or nothing
-                // is found.
-                XmlNodeList xmlNodes = xmlUpdate.SelectNodes("item");
+                // SelectNodes("/*/item") matches item elements that are direct children of the
+                // root element, whatever the root element is named.
+                XmlNodeList xmlNodes = xmlUpdate.SelectNodes("/*/item");
 
                 foreach (XmlNode xmlNode in xmlNodes)
                 {
