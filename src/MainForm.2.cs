@@ -526,10 +526,9 @@ namespace CALTADEX.WindowsApp
                 filter.MarketTypeCodes = new HashSet<string> { "WIN", "MATCH_ODDS" };
                 filter.TurnInPlayEnabled = true;
                 filter.MarketStartTime = new TimeRange();
-                // Local time is formatted with a literal Z suffix and is not converted to UTC
-                // first.
-                filter.MarketStartTime.From = DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-ddTHH:mm:ss.000Z");
-                filter.MarketStartTime.To = DateTime.Now.AddHours(6).ToString("yyyy-MM-ddTHH:mm:ss.000Z");
+                // UTC time is formatted with a literal Z suffix.
+                filter.MarketStartTime.From = DateTime.UtcNow.AddMinutes(-5).ToString("yyyy-MM-ddTHH:mm:ss.000Z");
+                filter.MarketStartTime.To = DateTime.UtcNow.AddHours(6).ToString("yyyy-MM-ddTHH:mm:ss.000Z");
                 HashSet<MarketProjection> hashSet = new HashSet<MarketProjection>
                 {
                     MarketProjection.EVENT,
@@ -616,8 +615,8 @@ namespace CALTADEX.WindowsApp
                 filter.EventTypeIds = new HashSet<string> { "1", "2", "4", "3503", "6422", "6423", "7511", "7522", "7524" };
                 filter.MarketTypeCodes = new HashSet<string> { "WIN", "MATCH_ODDS" };
                 filter.MarketStartTime = new TimeRange();
-                filter.MarketStartTime.From = DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-ddTHH:mm:ss.000Z");
-                filter.MarketStartTime.To = DateTime.Now.AddHours(6).ToString("yyyy-MM-ddTHH:mm:ss.000Z");
+                filter.MarketStartTime.From = DateTime.UtcNow.AddMinutes(-5).ToString("yyyy-MM-ddTHH:mm:ss.000Z");
+                filter.MarketStartTime.To = DateTime.UtcNow.AddHours(6).ToString("yyyy-MM-ddTHH:mm:ss.000Z");
                 HashSet<MarketProjection> hashSet = new HashSet<MarketProjection> {
                     MarketProjection.EVENT,
                     MarketProjection.MARKET_START_TIME,
