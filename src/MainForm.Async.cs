@@ -27,8 +27,8 @@ namespace CALTADEX.WindowsApp
                 if (openMarkets.Exists(l => l.MarketId == marketId))
                     return null;
                 #region Filter
-                // Panels are locked while the catalogue is fetched; they are unlocked only in the
-                // callback after rendering, so a failed request leaves them locked.
+                // Panels are locked while the catalogue is fetched; they are unlocked in the
+                // callback after rendering, or when the request or callback fails.
                 if (open)
                 {
                     this.ucHome.Visible = false;
@@ -52,6 +52,11 @@ namespace CALTADEX.WindowsApp
             catch (Exception ex)
             {
                 AddErrorToList(ex.ToString());
+                if (open)
+                {
+                    this.ucSidebar.ucMarketInfo.Unlocked();
+                    this.ucDetail.Unlocked();
+                }
                 return null;
             }
         }
@@ -71,14 +76,14 @@ namespace CALTADEX.WindowsApp
             else
             {
                 CultureManager.SetCurrentThreadCulture();
+                bool open = true;
+                // AsyncState carries the open flag passed to BeginListMarketCatalogue; when it
+                // is missing or not a bool, the market is shown by default.
+                if (result.AsyncState != null && result.AsyncState is bool)
+                    open = (bool)result.AsyncState;
                 try
                 {
                     IList<MarketCatalogue> catalogues = BetfairClient.EndListMarketCatalogue(result);
-                    bool open = true;
-                    // AsyncState carries the open flag passed to BeginListMarketCatalogue; when it
-                    // is missing or not a bool, the market is shown by default.
-                    if (result.AsyncState != null && result.AsyncState is bool)
-                        open = (bool)result.AsyncState;
                     if (catalogues != null && catalogues.Count > 0)
                     {
                         var catalogue = catalogues.FirstOrDefault();
@@ -227,8 +232,21 @@ namespace CALTADEX.WindowsApp
 
                         }
                     }
+                    else if (open)
+                    {
+                        this.ucSidebar.ucMarketInfo.Unlocked();
+                        this.ucDetail.Unlocked();
+                    }
                 }
-                catch (Exception ex) { AddErrorToList(ex.ToString()); }
+                catch (Exception ex)
+                {
+                    AddErrorToList(ex.ToString());
+                    if (open)
+                    {
+                        this.ucSidebar.ucMarketInfo.Unlocked();
+                        this.ucDetail.Unlocked();
+                    }
+                }
             }
         }
         public override void GetMarketSelectionsAsyncRequest(CALTADEX.WindowsApp.Betfair.Market market)

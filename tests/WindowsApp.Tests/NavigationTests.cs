@@ -73,6 +73,12 @@ namespace CALTADEX.WindowsApp.Tests
             // A click on a row opens that market.
             app.Ui(() => AppFixture.Call(app.Main.ucHome, "liveNowDataGridView_CellClick", grid, new DataGridViewCellEventArgs(2, row)));
             WaitForMarket("1.100000001");
+
+            // A market the exchange no longer lists opens nothing, and the panels locked for it
+            // are unlocked again.
+            Label locked = AppFixture.Get<Label>(AppFixture.Get(app.Main, "ucDetail"), "lockedLabel");
+            app.Ui(() => app.Main.GetMarketAsyncRequest("1.199999999", "UK"));
+            Assert.True(AppFixture.WaitFor(() => app.Ui(() => !locked.Visible)), "the market view stayed locked");
             AssertNoNewErrors(mark);
             CloseAllMarkets();
         }
