@@ -574,11 +574,9 @@ namespace CALTADEX.WindowsApp
 
                                             if (BetDefinition.TraderShark && market.Selections.Count == 2 && BetDefinition.ProfitMode == ProfitType.HEDGE)
                                             {
-                                                // Unlike the back block, the other runner here must
-                                                // also share this bet's Handicap. If none matches,
-                                                // secondSelection is null and the loop throws, which
-                                                // is caught by the outer handler.
-                                                var secondSelection = market.Selections.FirstOrDefault(l => l.Id != bet.SelectionId && l.Handicap == bet.Handicap);
+                                                // As in the back block, the other runner is the
+                                                // selection with a different Id, whatever its Handicap.
+                                                var secondSelection = market.Selections.FirstOrDefault(l => l.Id != bet.SelectionId);
 
                                                 var hedgeOdd = BetfairService.GetRealOdd(1 / (1 - 1 / bet.Odd));
 
