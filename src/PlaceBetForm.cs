@@ -378,13 +378,13 @@ namespace CALTADEX.WindowsApp
                 }
                 else
                 {
+                    //Stake do profit estático
+                    stakeValue = stakeValue * (oddValue - 1);
+
                     if (market.BetDefinition.TickOffset > 0)
                     {
                         if (market.BetDefinition.TickOffsetStake)
                         {
-                            //Stake do profit estático
-                            stakeValue = stakeValue * (oddValue - 1);
-
                             if (market.BetDefinition.HedgeTickOffset)
                             {
                                 // With the converted value this is odd / (1 - (odd - 1) *

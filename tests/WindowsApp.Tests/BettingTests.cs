@@ -144,10 +144,35 @@ namespace CALTADEX.WindowsApp.Tests
                 Bet bet = app.Ui(() => market.UnmatchedBets.First());
                 Assert.Equal(new object[] { Side.BACK, odd, 4.0 }, new object[] { bet.Side, bet.Odd, bet.Stake });
                 Assert.False(app.Ui(() => form.Visible || grid.Columns["SelectionProfitWhatIf"].Visible));
+
+                // A lay's stop-loss percentage is of its liability, also with no tick offset:
+                // 10% of stake × (odd − 1) is the price 1 + 0.9 × (odd − 1).
+                app.Ui(() =>
+                {
+                    market.BetDefinition.StopLoss = 10;
+                    market.BetDefinition.StopLossStake = true;
+                    market.BetDefinition.HedgeStopLoss = false;
+                });
+                Click(Row, "SelectionLayOdd", MouseButtons.Left);
+                form = app.WaitForForm<PlaceBetForm>();
+                double layOdd = app.Ui(() =>
+                {
+                    form.oddsDomainUpDown.DownButton();
+                    return Convert.ToDouble(form.oddsDomainUpDown.Text);
+                });
+                app.Ui(() => AppFixture.Call(form, "yesImageButton_Click", null, EventArgs.Empty));
+                Assert.True(AppFixture.WaitFor(() => app.Ui(() => market.UnmatchedBets.Any(l => l.Side == Side.LAY))), "the lay bet did not reach the unmatched list");
+                int ticks = BetfairService.GetOddIndex(layOdd) - BetfairService.GetOddIndex(BetfairService.GetRealOdd(1 + 0.9 * (layOdd - 1))) + 1;
+                Assert.Equal(ticks, app.Ui(() => market.UnmatchedBets.First(l => l.Side == Side.LAY).StopLoss));
                 Assert.Equal(string.Empty, NewErrors(errors));
             }
             finally
             {
+                app.Ui(() =>
+                {
+                    market.BetDefinition.StopLoss = 0;
+                    market.BetDefinition.StopLossStake = false;
+                });
                 app.Ui(() => app.Main.BetDefinition.ConfirmBet = false);
                 CancelAll(market);
                 CloseMarket();
