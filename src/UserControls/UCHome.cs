@@ -806,7 +806,7 @@ namespace CALTADEX.WindowsApp.UserControls
                     {
                         // A stored filter such as "{|A|B|},{|X|}" splits into "{|A|B|" and "|X|}".
                         // A market is excluded when "|EventName|" appears in the first part or
-                        // "Detail|" appears in the second. The pipes stop "A" from matching inside
+                        // "|Detail|" appears in the second. The pipes stop "A" from matching inside
                         // a longer name like "AB".
                         eventType = allEvents.Split(new string[] { "},{" }, StringSplitOptions.None)[0];
                         eventDetail = allEvents.Split(new string[] { "},{" }, StringSplitOptions.None)[1];
@@ -823,7 +823,7 @@ namespace CALTADEX.WindowsApp.UserControls
 
                     var newList = ((MainForm)ParentForm).AllMarkets.Where(l => eventTypes.Contains(l.EventId) && l.Date >= startDate && l.Date < endDate &&
                                                                             (string.IsNullOrEmpty(eventType) || !eventType.Contains(string.Concat("|", l.EventName, "|"))) && 
-                                                                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains(string.Concat(l.Detail, "|")))).ToList();
+                                                                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains(string.Concat("|", l.Detail, "|")))).ToList();
 
                     // Search applies only above two trimmed characters, the same threshold
                     // searchTextBox_TextChanged uses before rebinding.
