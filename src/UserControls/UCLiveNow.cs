@@ -718,6 +718,10 @@ namespace CALTADEX.WindowsApp.UserControls
                             matches = xmlDocument.SelectNodes("/scores/category/matches/match");
                             if (matches != null && matches.Count > 0)
                             {
+                                // liveNow and its markets are bound to the grid, so they are read
+                                // and changed on the UI thread.
+                                this.Invoke((MethodInvoker)delegate
+                                {
                                 foreach (XmlNode node in matches)
                                 {
                                     // Looks up a known mapping from live-score id to event first.
@@ -775,6 +779,7 @@ namespace CALTADEX.WindowsApp.UserControls
                                         }
                                     }
                                 }
+                                });
                             }
                         }
                     }
