@@ -414,7 +414,7 @@ namespace CALTADEX.WindowsApp.UserControls
             // grid gets the "no markets" text instead.
             if (grid.DataSource == null)
             {               
-                using (Graphics g = e.Graphics)
+                Graphics g = e.Graphics;
                 {
                     g.FillRectangle(Brushes.White, new Rectangle(new Point(5, 5), new Size(grid.Width - 10, 25)));
                     g.DrawString("A actualizar lista", new Font("Tahoma", 11), Brushes.Black, new PointF(7, 7));
@@ -422,7 +422,7 @@ namespace CALTADEX.WindowsApp.UserControls
             }
             else if (grid.Rows.Count == 0)
             {
-                using (Graphics g = e.Graphics)
+                Graphics g = e.Graphics;
                 {
                     g.FillRectangle(Brushes.White, new Rectangle(new Point(5, 5), new Size(grid.Width - 10, 25)));
                     g.DrawString("Não existem mercados", new Font("Tahoma", 11), Brushes.Black, new PointF(7, 7));
@@ -645,11 +645,12 @@ namespace CALTADEX.WindowsApp.UserControls
 
         /// <summary>
         /// The worker ends when cancellation is requested or the loop exits. It is restarted here
-        /// only while the panel is expanded (height 209). Collapsing leaves it stopped.
+        /// only while the panel is expanded (height 209) and its grid is bound. Collapsing, or
+        /// Locked, which unbinds the grid, leaves it stopped; Render starts it again.
         /// </summary>
         private void scoresBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (this.Height > 25)
+            if (this.Height > 25 && marketsDataGridView.DataSource != null)
             {
                 scoresBackgroundWorker.RunWorkerAsync();
             }
