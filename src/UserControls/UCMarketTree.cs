@@ -59,7 +59,7 @@ namespace CALTADEX.WindowsApp.UserControls
                 }
 
                 contentPanel.Controls.AddRange(itens.ToArray());
-                contentPanel.Height = itens.Count * 25;
+                contentPanel.Height = itens.Count * 26;
 
                 contentPanel.ResumeLayout();
             }
@@ -87,7 +87,7 @@ namespace CALTADEX.WindowsApp.UserControls
                     {
                         uc.Collapse();
                         uc.Visible = true;
-                        height += 25;
+                        height += 26;
                     }
                     else
                     {
