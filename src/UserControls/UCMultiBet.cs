@@ -285,13 +285,13 @@ namespace CALTADEX.WindowsApp.UserControls
                                 else
                                 {
                                     double back = 1;
-                                    foreach (var otherSel in market.Selections.Where(l => l.Id != sel.Id))
+                                    foreach (var otherSel in market.Selections.Where(l => l.Id != sel.Id && l.Odd.HasValue && l.Selected))
                                     {
                                         back *= otherSel.Odd.HasValue ? (double)otherSel.Odd.Value : 1;
                                     }
                                     // iter yields groups of the selected runners, and result sums
                                     // each group's product of odds. back multiplies the odds of
-                                    // every other runner in the market. Example: a two-runner
+                                    // every other priced, selected runner. Example: a two-runner
                                     // market at 2 and 4, both selected, 100 entered. If each group
                                     // holds one runner, result is 2 + 4 = 6, so the stakes are 4 ×
                                     // 100 / 6 = 66.67 and 2 × 100 / 6 = 33.33.
