@@ -304,7 +304,7 @@ namespace CALTADEX.WindowsApp.UserControls
             // different message.
             if (dgv.DataSource == null)
             {
-                using (Graphics g = e.Graphics)
+                Graphics g = e.Graphics;
                 {
                     System.Drawing.Font serifFont = new System.Drawing.Font("Arial", Convert.ToSingle(9), GraphicsUnit.Point);
 
@@ -314,7 +314,7 @@ namespace CALTADEX.WindowsApp.UserControls
             }
             else if (dgv.Rows.Count == 0)
             {
-                using (Graphics g = e.Graphics)
+                Graphics g = e.Graphics;
                 {
                     System.Drawing.Font serifFont = new System.Drawing.Font("Arial", Convert.ToSingle(9), GraphicsUnit.Point);
 
