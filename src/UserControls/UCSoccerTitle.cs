@@ -158,6 +158,8 @@ namespace CALTADEX.WindowsApp.UserControls
                 foreach (Control control in controlsToRemove)
                 {
                     this.firstHalfPanel.Controls.Remove(control);
+                    this.scoresToolTip.SetToolTip(control, null);
+                    control.Dispose();
                 }
                 controlsToRemove = new List<Control>();
                 foreach (Control control in this.secondHalfPanel.Controls)
@@ -170,6 +172,8 @@ namespace CALTADEX.WindowsApp.UserControls
                 foreach (Control control in controlsToRemove)
                 {
                     this.secondHalfPanel.Controls.Remove(control);
+                    this.scoresToolTip.SetToolTip(control, null);
+                    control.Dispose();
                 }
                 if (this.market != null && this.market.ScoreDetails != null)
                 {
@@ -265,6 +269,8 @@ namespace CALTADEX.WindowsApp.UserControls
                 foreach(Control control in controlsToRemove)
                 {
                     this.firstHalfPanel.Controls.Remove(control);
+                    this.scoresToolTip.SetToolTip(control, null);
+                    control.Dispose();
                 }
                 controlsToRemove = new List<Control>();
                 foreach (Control control in this.secondHalfPanel.Controls)
@@ -277,6 +283,8 @@ namespace CALTADEX.WindowsApp.UserControls
                 foreach (Control control in controlsToRemove)
                 {
                     this.secondHalfPanel.Controls.Remove(control);
+                    this.scoresToolTip.SetToolTip(control, null);
+                    control.Dispose();
                 }
                 // The timeline panels were just emptied, so every known detail is flagged new to
                 // be drawn again on the next refresh.
@@ -994,6 +1002,8 @@ namespace CALTADEX.WindowsApp.UserControls
                         foreach (Control control in controlsToRemove)
                         {
                             this.firstHalfPanel.Controls.Remove(control);
+                            this.scoresToolTip.SetToolTip(control, null);
+                            control.Dispose();
                         }
                         controlsToRemove = new List<Control>();
                         foreach (Control control in this.secondHalfPanel.Controls)
@@ -1006,6 +1016,8 @@ namespace CALTADEX.WindowsApp.UserControls
                         foreach (Control control in controlsToRemove)
                         {
                             this.secondHalfPanel.Controls.Remove(control);
+                            this.scoresToolTip.SetToolTip(control, null);
+                            control.Dispose();
                         }
                         foreach (ScoreDetail scoreDetail in market.ScoreDetails)
                         {
