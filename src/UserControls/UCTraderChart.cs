@@ -50,7 +50,25 @@ namespace CALTADEX.WindowsApp.UserControls
             {
                 components.Dispose();
             }
+            if (disposing && this.refreshTimer != null)
+            {
+                this.refreshTimer.Dispose();
+            }
             base.Dispose(disposing);
+        }
+
+
+        /// <summary>
+        /// Removes the controls of a collection and disposes them, with the fonts they set themselves
+        /// </summary>
+        private static void ClearAndDispose(Control.ControlCollection controls)
+        {
+            Control owner = controls.Owner;
+            List<Control> old = controls.Cast<Control>().ToList();
+            List<Font> fonts = old.Select(c => c.Font).Where(f => !ReferenceEquals(f, owner.Font)).ToList();
+            controls.Clear();
+            foreach (Control c in old) c.Dispose();
+            foreach (Font f in fonts) f.Dispose();
         }
 
 
@@ -196,8 +214,8 @@ namespace CALTADEX.WindowsApp.UserControls
         {
             // Locking removes every row and stops the refresh. Render must be called again to
             // rebuild the controls before Redraw can find them.
-            this.namesPanel.Controls.Clear();
-            this.barsPanel.Controls.Clear();
+            ClearAndDispose(this.namesPanel.Controls);
+            ClearAndDispose(this.barsPanel.Controls);
             this.isLocked = true;
 
             this.refreshTimer.Change(Timeout.Infinite, Timeout.Infinite);
@@ -218,7 +236,7 @@ namespace CALTADEX.WindowsApp.UserControls
                 if (this.market != null && this.market.Selections != null && this.market.Selections.Count > 0)
                 {
                     this.namesPanel.SuspendLayout();
-                    this.namesPanel.Controls.Clear();
+                    ClearAndDispose(this.namesPanel.Controls);
                     for (int i = 0; i < this.market.Selections.Count; i++)
                     {
                         Selection selection = this.market.Selections[i];
@@ -231,7 +249,7 @@ namespace CALTADEX.WindowsApp.UserControls
                     this.namesPanel.ResumeLayout();
 
                     this.barsPanel.SuspendLayout();
-                    this.barsPanel.Controls.Clear();
+                    ClearAndDispose(this.barsPanel.Controls);
 
                     // Positions are proportional to a price's ladder index, not to its odds value.
                     // The index of 1000 is the full-width denominator. For example, with a width
@@ -437,6 +455,7 @@ namespace CALTADEX.WindowsApp.UserControls
                                 // and it creates none. The names built here must match the names
                                 // set in Render exactly.
                                 Panel bar = (Panel)this.barsPanel.Controls.Find("Bar_" + selection.Id + "_" + selection.Handicap, true).FirstOrDefault();
+                                if (bar == null) continue;
                                 bar.Location = new Point(left, (i * 30));
                                 bar.Size = new Size(right - left, 25);
 
@@ -505,7 +524,13 @@ namespace CALTADEX.WindowsApp.UserControls
                 }
 
                 // Then reset the timer
-                this.refreshTimer.Change(2000, Timeout.Infinite);
+                try
+                {
+                    this.refreshTimer.Change(2000, Timeout.Infinite);
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
         }
 
