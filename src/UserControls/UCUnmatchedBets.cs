@@ -206,6 +206,7 @@ namespace CALTADEX.WindowsApp.UserControls
                 // The shared odds list is cloned before Reverse so its own order is left as it is.
                 odds = (ArrayList)BetfairService.BetfairOdds.Clone();
                 odds.Reverse();
+                this.oddsDomainUpDown.Items.Clear();
                 string s;
                 foreach (double x in odds)
                 {
