@@ -63,7 +63,7 @@ namespace CALTADEX.WindowsApp.Util
                 foreach (CultureInfo ci in CultureInfo.GetCultures(CultureTypes.SpecificCultures))
                 {
                     // Any exception here aborts the whole search and yields the euro sign.
-                    RegionInfo ri = new RegionInfo(ci.LCID);
+                    RegionInfo ri = new RegionInfo(ci.Name);
                     if (ri.ISOCurrencySymbol == currencyCode)
                         return ri.CurrencySymbol;
                 }
