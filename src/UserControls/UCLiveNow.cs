@@ -588,30 +588,30 @@ namespace CALTADEX.WindowsApp.UserControls
                     case 1:
                         liveNowDataGridView.Columns[1].HeaderCell.Style.ForeColor = System.Drawing.Color.White;
                         // An event is dropped when "|" + EventName + "|" appears in the saved
-                        // sports. A detail is dropped when Detail + "|" appears in the saved
+                        // sports. A detail is dropped when "|" + Detail + "|" appears in the saved
                         // details.
                         list = list.Where(l => (string.IsNullOrEmpty(eventType) || !eventType.Contains("|" + l.EventName + "|")) &&
-                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains(l.Detail + "|"))).OrderByDescending(l => l.HasVideo).ToList();
+                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains("|" + l.Detail + "|"))).OrderByDescending(l => l.HasVideo).ToList();
                         break;
                     case 2:
                         liveNowDataGridView.Columns[2].HeaderCell.Style.ForeColor = System.Drawing.Color.White;
                         list = list.Where(l => (string.IsNullOrEmpty(eventType) || !eventType.Contains("|" + l.EventName + "|")) &&
-                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains(l.Detail + "|"))).OrderBy(l => l.Date).ToList();
+                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains("|" + l.Detail + "|"))).OrderBy(l => l.Date).ToList();
                         break;
                     case 3:
                         liveNowDataGridView.Columns[3].HeaderCell.Style.ForeColor = System.Drawing.Color.White;
                         list = list.Where(l => (string.IsNullOrEmpty(eventType) || !eventType.Contains("|" + l.EventName + "|")) &&
-                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains(l.Detail + "|"))).OrderBy(l => l.EventName).ToList();
+                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains("|" + l.Detail + "|"))).OrderBy(l => l.EventName).ToList();
                         break;
                     case 8:
                         liveNowDataGridView.Columns[8].HeaderCell.Style.ForeColor = System.Drawing.Color.White;
                         list = list.Where(l => (string.IsNullOrEmpty(eventType) || !eventType.Contains("|" + l.EventName + "|")) &&
-                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains(l.Detail + "|"))).OrderBy(l => l.Detail).ToList();
+                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains("|" + l.Detail + "|"))).OrderBy(l => l.Detail).ToList();
                         break;
                     case 9:
                         liveNowDataGridView.Columns[9].HeaderCell.Style.ForeColor = System.Drawing.Color.White;
                         list = list.Where(l => (string.IsNullOrEmpty(eventType) || !eventType.Contains("|" + l.EventName + "|")) &&
-                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains(l.Detail + "|"))).OrderByDescending(l => l.TotalMatched).ToList();
+                            (string.IsNullOrEmpty(eventDetail) || !eventDetail.Contains("|" + l.Detail + "|"))).OrderByDescending(l => l.TotalMatched).ToList();
                         break;
                 }
 
