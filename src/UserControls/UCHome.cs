@@ -349,14 +349,14 @@ namespace CALTADEX.WindowsApp.UserControls
                 // A bound but empty list shows the empty message.
                 if (grid.DataSource == null)
                 {
-                    using (Graphics g = e.Graphics)
+                    Graphics g = e.Graphics;
                     {
                         g.DrawString(MainFormStrings.UpdateList, new Font("Arial", 9), Brushes.White, new PointF(7f, 27f));
                     }
                 }
                 else if (grid.Rows.Count == 0)
                 {
-                    using (Graphics g = e.Graphics)
+                    Graphics g = e.Graphics;
                     {
                         g.DrawString(MainFormStrings.EmptyList, new Font("Arial", 9), Brushes.White, new PointF(7f, 27f));
                     }

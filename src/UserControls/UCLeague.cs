@@ -125,14 +125,12 @@ namespace CALTADEX.WindowsApp.UserControls
             // No DataSource means Render has not run yet. A bound but empty list shows a different
             // message.
             if (dataGridView.DataSource == null)
-                using (Graphics g = e.Graphics)
                 {
-                    g.DrawString(MainFormStrings.UpdateList, new Font("Arial", 9), Brushes.White, new PointF(7, 27));
+                    e.Graphics.DrawString(MainFormStrings.UpdateList, new Font("Arial", 9), Brushes.White, new PointF(7, 27));
                 }
             else if (dataGridView.Rows.Count == 0)
-                using (Graphics g = e.Graphics)
                 {
-                    g.DrawString(MainFormStrings.EmptyList, new Font("Arial", 9), Brushes.White, new PointF(7, 27));
+                    e.Graphics.DrawString(MainFormStrings.EmptyList, new Font("Arial", 9), Brushes.White, new PointF(7, 27));
                 }
         }
 

@@ -290,7 +290,7 @@ namespace CALTADEX.WindowsApp.UserControls
             DataGridView dataGridView = (DataGridView)sender;
             if (dataGridView.DataSource == null)
             {
-                using (Graphics g = e.Graphics)
+                Graphics g = e.Graphics;
                 {
                     g.DrawString(MainFormStrings.UpdateList, new Font("Arial", 9F), Brushes.White, new PointF(7, 27));
                 }
@@ -299,7 +299,7 @@ namespace CALTADEX.WindowsApp.UserControls
             {
                 if (dataGridView.Rows.Count == 0)
                 {
-                    using (Graphics g = e.Graphics)
+                    Graphics g = e.Graphics;
                     {
                         g.DrawString(MainFormStrings.EmptyList, new Font("Arial", 9F), Brushes.White, new PointF(7, 27));
                     }
