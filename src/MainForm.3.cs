@@ -186,10 +186,10 @@ namespace CALTADEX.WindowsApp
                     MarketStartTime = new TimeRange()
                 };
                 // The bound is midnight six days from today, for example today at 09:30 gives six
-                // days ahead at 00:00. Local time is written with a trailing Z, and with no From
+                // days ahead at 00:00 local time, written in UTC with a trailing Z, and with no From
                 // set the range is open at the start.
                 var dtTo = DateTime.Today.Date.AddDays(6);
-                filter.MarketStartTime.To = dtTo.ToString("yyyy-MM-ddTHH:mm:ss.000Z");
+                filter.MarketStartTime.To = dtTo.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.000Z");
                 var projection = new HashSet<MarketProjection>(new[]
                 {
                     MarketProjection.EVENT_TYPE,
@@ -267,7 +267,7 @@ namespace CALTADEX.WindowsApp
                     MarketStartTime = new TimeRange()
                 };
                 var dtTo = DateTime.Today.Date.AddDays(6);
-                filter.MarketStartTime.To = dtTo.ToString("yyyy-MM-ddTHH:mm:ss.000Z");
+                filter.MarketStartTime.To = dtTo.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.000Z");
                 var projection = new HashSet<MarketProjection>(new[]
                 {
                     MarketProjection.EVENT_TYPE,

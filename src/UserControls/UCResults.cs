@@ -72,8 +72,8 @@ namespace CALTADEX.WindowsApp.UserControls
             filter.EventTypeIds = new HashSet<string> { eventTypeId };
             filter.MarketTypeCodes = new HashSet<string> { "WIN", "MATCH_ODDS" };
             filter.MarketStartTime = new TimeRange();
-            filter.MarketStartTime.From = DateTime.Today.ToString("yyyy-MM-ddTHH:mm:ss.000Z");
-            filter.MarketStartTime.To = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.000Z");
+            filter.MarketStartTime.From = DateTime.Today.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ss.000Z");
+            filter.MarketStartTime.To = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.000Z");
 
             HashSet<MarketProjection> projection = new HashSet<MarketProjection> { MarketProjection.EVENT, MarketProjection.COMPETITION, MarketProjection.MARKET_START_TIME };
 
