@@ -21,10 +21,9 @@ namespace CALTADEX.WindowsApp
             {
                 // The call counter is bumped before the request, so failed calls are counted too.
                 user.APIs += 1;
-                var filter = new MarketFilter();
                 // Only the WIN and MATCH_ODDS market types for the listed event type ids are
                 // requested, restricted to in-play.
-                filter = new MarketFilter
+                var filter = new MarketFilter
                 {
                     EventTypeIds = new HashSet<string>(new List<string>
                     {
@@ -110,8 +109,7 @@ namespace CALTADEX.WindowsApp
             try
             {
                 user.APIs += 1;
-                var filter = new MarketFilter();
-                filter = new MarketFilter
+                var filter = new MarketFilter
                 {
                     EventTypeIds = new HashSet<string>(new List<string>
                     {
@@ -179,8 +177,7 @@ namespace CALTADEX.WindowsApp
             try
             {
                 user.APIs += 1;
-                var filter = new MarketFilter();
-                filter = new MarketFilter
+                var filter = new MarketFilter
                 {
                     MarketTypeCodes = new HashSet<string> { "WIN", "MATCH_ODDS" },
                     MarketStartTime = new TimeRange()
@@ -259,9 +256,7 @@ namespace CALTADEX.WindowsApp
             try
             {
                 user.APIs += 1;
-                var filter = new MarketFilter();
-
-                filter = new MarketFilter
+                var filter = new MarketFilter
                 {
                     MarketTypeCodes = new HashSet<string> { "WIN", "MATCH_ODDS" },
                     MarketStartTime = new TimeRange()

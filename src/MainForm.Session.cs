@@ -521,7 +521,6 @@ namespace CALTADEX.WindowsApp
             {
                 user.APIs++;
                 MarketFilter filter = new MarketFilter();
-                filter = new MarketFilter();
                 filter.EventTypeIds = new HashSet<string> { "1", "2", "4", "3503", "6422", "6423", "7511", "7522", "7524" };
                 filter.MarketTypeCodes = new HashSet<string> { "WIN", "MATCH_ODDS" };
                 filter.TurnInPlayEnabled = true;
@@ -611,7 +610,6 @@ namespace CALTADEX.WindowsApp
             {
                 user.APIs++;
                 MarketFilter filter = new MarketFilter();
-                filter = new MarketFilter();
                 filter.EventTypeIds = new HashSet<string> { "1", "2", "4", "3503", "6422", "6423", "7511", "7522", "7524" };
                 filter.MarketTypeCodes = new HashSet<string> { "WIN", "MATCH_ODDS" };
                 filter.MarketStartTime = new TimeRange();
