@@ -56,21 +56,21 @@ namespace CALTADEX.WindowsApp.UserControls
                 // Below 4 the odds show two decimals, below 20 one, and above that none. For
                 // example 3.55 shows as "3.55", 12.5 as "12.5" and 30 as "30".
                 if (betfairOdd < 4.0)
-                    s = string.Format("{0:0.00}", (object)Convert.ToDecimal(betfairOdd));
+                    s = string.Format("{0:0.00}", Convert.ToDecimal(betfairOdd));
                 else if (betfairOdd < 20.0)
-                    s = string.Format("{0:0.0}", (object)Convert.ToDecimal(betfairOdd));
+                    s = string.Format("{0:0.0}", Convert.ToDecimal(betfairOdd));
                 else
-                    s = string.Format("{0:0}", (object)Convert.ToDecimal(betfairOdd));
+                    s = string.Format("{0:0}", Convert.ToDecimal(betfairOdd));
                 // Items are added in the same order as this.odds, so an index in odds is also the
                 // index in each DomainUpDown. The default selections below rely on this.
-                this.startDomainUpDown.Items.Add((object)s);
-                this.tradeDomainUpDown.Items.Add((object)s);
-                this.stopDomainUpDown.Items.Add((object)s);
+                this.startDomainUpDown.Items.Add(s);
+                this.tradeDomainUpDown.Items.Add(s);
+                this.stopDomainUpDown.Items.Add(s);
             }
             // IndexOf compares boxed doubles, so only an exactly equal ladder value is found.
-            this.startDomainUpDown.SelectedIndex = this.odds.IndexOf((object)Convert.ToDouble(2.0));
-            this.tradeDomainUpDown.SelectedIndex = this.odds.IndexOf((object)Convert.ToDouble(1.5));
-            this.stopDomainUpDown.SelectedIndex = this.odds.IndexOf((object)Convert.ToDouble(3.0));
+            this.startDomainUpDown.SelectedIndex = this.odds.IndexOf(2.0);
+            this.tradeDomainUpDown.SelectedIndex = this.odds.IndexOf(1.5);
+            this.stopDomainUpDown.SelectedIndex = this.odds.IndexOf(3.0);
         }
 
         public void Locked()
@@ -104,7 +104,7 @@ namespace CALTADEX.WindowsApp.UserControls
                 // With no selections the combo stays empty, so the trade set-up cannot be opened.
                 if (market.Selections == null || market.Selections.Count <= 0)
                     return;
-                selectionComboBox.DataSource = (object)market.Selections;
+                selectionComboBox.DataSource = market.Selections;
                 selectionComboBox.DisplayMember = "Name";
                 selectionComboBox.ValueMember = "Id";
             }
@@ -135,7 +135,7 @@ namespace CALTADEX.WindowsApp.UserControls
                     this.fillKillNumericUpDown.Visible = this.fillKillLabel.Visible = true;
                     // Push the current value at once, since ValueChanged does not fire when the
                     // box is only shown.
-                    this.fillKillNumericUpDown_ValueChanged((object)null, (EventArgs)null);
+                    this.fillKillNumericUpDown_ValueChanged(null, null);
                 }
             }
             catch (Exception ex)
@@ -185,9 +185,9 @@ namespace CALTADEX.WindowsApp.UserControls
                     this.selectionComboBox.Visible = this.betTypeBackLabel.Visible = this.label3.Visible = this.label4.Visible = this.label5.Visible = this.startDomainUpDown.Visible = this.hedgeCheckBox.Visible = this.tradeDomainUpDown.Visible = this.stopDomainUpDown.Visible = this.betButton.Visible = true;
                     this.Height = this.height = 170;
                     this.selectionComboBox.SelectedIndex = 0;
-                    this.startDomainUpDown.SelectedIndex = this.odds.IndexOf((object)Convert.ToDouble(2.0));
-                    this.tradeDomainUpDown.SelectedIndex = this.odds.IndexOf((object)Convert.ToDouble(1.5));
-                    this.stopDomainUpDown.SelectedIndex = this.odds.IndexOf((object)Convert.ToDouble(3.0));
+                    this.startDomainUpDown.SelectedIndex = this.odds.IndexOf(2.0);
+                    this.tradeDomainUpDown.SelectedIndex = this.odds.IndexOf(1.5);
+                    this.stopDomainUpDown.SelectedIndex = this.odds.IndexOf(3.0);
                 }
             }
             catch (Exception ex)
@@ -320,11 +320,11 @@ namespace CALTADEX.WindowsApp.UserControls
             this.imageList2.Images.SetKeyName(1, "open_sublista.png");
             this.label1.AccessibleDescription = (string)null;
             this.label1.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.label1, "label1");
+            componentResourceManager.ApplyResources(this.label1, "label1");
             this.label1.Name = "label1";
             this.fillKillNumericUpDown.AccessibleDescription = (string)null;
             this.fillKillNumericUpDown.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.fillKillNumericUpDown, "fillKillNumericUpDown");
+            componentResourceManager.ApplyResources(this.fillKillNumericUpDown, "fillKillNumericUpDown");
             NumericUpDown numericUpDown1 = this.fillKillNumericUpDown;
             int[] bits1 = new int[4];
             bits1[0] = 999;
@@ -344,66 +344,66 @@ namespace CALTADEX.WindowsApp.UserControls
             this.fillKillNumericUpDown.ValueChanged += new EventHandler(this.fillKillNumericUpDown_ValueChanged);
             this.fillKillLabel.AccessibleDescription = (string)null;
             this.fillKillLabel.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.fillKillLabel, "fillKillLabel");
+            componentResourceManager.ApplyResources(this.fillKillLabel, "fillKillLabel");
             this.fillKillLabel.Name = "fillKillLabel";
             this.label2.AccessibleDescription = (string)null;
             this.label2.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.label2, "label2");
+            componentResourceManager.ApplyResources(this.label2, "label2");
             this.label2.Name = "label2";
             this.betTypeBackLabel.AccessibleDescription = (string)null;
             this.betTypeBackLabel.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.betTypeBackLabel, "betTypeBackLabel");
+            componentResourceManager.ApplyResources(this.betTypeBackLabel, "betTypeBackLabel");
             this.betTypeBackLabel.BackColor = Color.FromArgb(106, 122, 202);
             this.betTypeBackLabel.Cursor = Cursors.Hand;
             this.betTypeBackLabel.Name = "betTypeBackLabel";
             this.betTypeBackLabel.Click += new EventHandler(this.betTypeBackLabel_Click);
             this.betTypeLayLabel.AccessibleDescription = (string)null;
             this.betTypeLayLabel.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.betTypeLayLabel, "betTypeLayLabel");
+            componentResourceManager.ApplyResources(this.betTypeLayLabel, "betTypeLayLabel");
             this.betTypeLayLabel.BackColor = Color.FromArgb(232, 124, 156);
             this.betTypeLayLabel.Cursor = Cursors.Hand;
             this.betTypeLayLabel.Name = "betTypeLayLabel";
             this.betTypeLayLabel.Click += new EventHandler(this.betTypeLayLabel_Click);
             this.label3.AccessibleDescription = (string)null;
             this.label3.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.label3, "label3");
+            componentResourceManager.ApplyResources(this.label3, "label3");
             this.label3.Name = "label3";
             this.startDomainUpDown.AccessibleDescription = (string)null;
             this.startDomainUpDown.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.startDomainUpDown, "startDomainUpDown");
+            componentResourceManager.ApplyResources(this.startDomainUpDown, "startDomainUpDown");
             this.startDomainUpDown.BorderStyle = BorderStyle.FixedSingle;
             this.startDomainUpDown.Name = "startDomainUpDown";
             this.startDomainUpDown.KeyPress += new KeyPressEventHandler(this.startDomainUpDown_KeyPress);
             this.hedgeCheckBox.AccessibleDescription = (string)null;
             this.hedgeCheckBox.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.hedgeCheckBox, "hedgeCheckBox");
+            componentResourceManager.ApplyResources(this.hedgeCheckBox, "hedgeCheckBox");
             this.hedgeCheckBox.BackgroundImage = (Image)null;
             this.hedgeCheckBox.ForeColor = Color.White;
             this.hedgeCheckBox.Name = "hedgeCheckBox";
             this.hedgeCheckBox.UseVisualStyleBackColor = true;
             this.tradeDomainUpDown.AccessibleDescription = (string)null;
             this.tradeDomainUpDown.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.tradeDomainUpDown, "tradeDomainUpDown");
+            componentResourceManager.ApplyResources(this.tradeDomainUpDown, "tradeDomainUpDown");
             this.tradeDomainUpDown.BorderStyle = BorderStyle.FixedSingle;
             this.tradeDomainUpDown.Name = "tradeDomainUpDown";
             this.tradeDomainUpDown.KeyPress += new KeyPressEventHandler(this.startDomainUpDown_KeyPress);
             this.label4.AccessibleDescription = (string)null;
             this.label4.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.label4, "label4");
+            componentResourceManager.ApplyResources(this.label4, "label4");
             this.label4.Name = "label4";
             this.stopDomainUpDown.AccessibleDescription = (string)null;
             this.stopDomainUpDown.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.stopDomainUpDown, "stopDomainUpDown");
+            componentResourceManager.ApplyResources(this.stopDomainUpDown, "stopDomainUpDown");
             this.stopDomainUpDown.BorderStyle = BorderStyle.FixedSingle;
             this.stopDomainUpDown.Name = "stopDomainUpDown";
             this.stopDomainUpDown.KeyPress += new KeyPressEventHandler(this.startDomainUpDown_KeyPress);
             this.label5.AccessibleDescription = (string)null;
             this.label5.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.label5, "label5");
+            componentResourceManager.ApplyResources(this.label5, "label5");
             this.label5.Name = "label5";
             this.selectionComboBox.AccessibleDescription = (string)null;
             this.selectionComboBox.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.selectionComboBox, "selectionComboBox");
+            componentResourceManager.ApplyResources(this.selectionComboBox, "selectionComboBox");
             this.selectionComboBox.BackgroundImage = (Image)null;
             this.selectionComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.selectionComboBox.Font = (Font)null;
@@ -411,7 +411,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.selectionComboBox.Name = "selectionComboBox";
             this.betButton.AccessibleDescription = (string)null;
             this.betButton.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.betButton, "betButton");
+            componentResourceManager.ApplyResources(this.betButton, "betButton");
             this.betButton.Cursor = Cursors.Hand;
             this.betButton.DialogResult = DialogResult.None;
             this.betButton.DownImage = (Image)null;
@@ -424,7 +424,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.betButton.Click += new EventHandler(this.betButton_Click);
             this.limitControlPictureBox.AccessibleDescription = (string)null;
             this.limitControlPictureBox.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.limitControlPictureBox, "limitControlPictureBox");
+            componentResourceManager.ApplyResources(this.limitControlPictureBox, "limitControlPictureBox");
             this.limitControlPictureBox.BackgroundImage = (Image)null;
             this.limitControlPictureBox.Cursor = Cursors.Hand;
             this.limitControlPictureBox.Font = (Font)null;
@@ -435,7 +435,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.limitControlPictureBox.Click += new EventHandler(this.limitControlPictureBox_Click);
             this.fillKillPictureBox.AccessibleDescription = (string)null;
             this.fillKillPictureBox.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.fillKillPictureBox, "fillKillPictureBox");
+            componentResourceManager.ApplyResources(this.fillKillPictureBox, "fillKillPictureBox");
             this.fillKillPictureBox.BackgroundImage = (Image)null;
             this.fillKillPictureBox.Cursor = Cursors.Hand;
             this.fillKillPictureBox.Font = (Font)null;
@@ -446,7 +446,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.fillKillPictureBox.Click += new EventHandler(this.fillKillPictureBox_Click);
             this.titleButton.AccessibleDescription = (string)null;
             this.titleButton.AccessibleName = (string)null;
-            componentResourceManager.ApplyResources((object)this.titleButton, "titleButton");
+            componentResourceManager.ApplyResources(this.titleButton, "titleButton");
             this.titleButton.BackColor = Color.FromArgb(32, 39, 49);
             this.titleButton.BackgroundImage = (Image)Resources.base_aba;
             this.titleButton.FlatAppearance.BorderSize = 0;
@@ -460,7 +460,7 @@ namespace CALTADEX.WindowsApp.UserControls
             this.AccessibleDescription = (string)null;
             this.AccessibleName = (string)null;
             this.AutoScaleMode = AutoScaleMode.None;
-            componentResourceManager.ApplyResources((object)this, "$this");
+            componentResourceManager.ApplyResources(this, "$this");
             this.BackColor = Color.FromArgb(56, 67, 81);
             this.BackgroundImage = (Image)null;
             this.Controls.Add((Control)this.betButton);
