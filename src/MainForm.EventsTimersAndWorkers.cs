@@ -341,7 +341,7 @@ namespace CALTADEX.WindowsApp
 
                                 // A missing back price counts as 1.01, so the average, bands, EMA,
                                 // MACD and candlesticks always receive a number.
-                                sel.AvgMovel.Add(sel.BackOdd != null ? (double)sel.BackOdd : Convert.ToDouble(1.01));
+                                sel.AvgMovel.Add(sel.BackOdd != null ? (double)sel.BackOdd : 1.01);
 
                                 var sum = sel.AvgMovel.Sum();
                                 average = sum / sel.AvgMovel.Count;
@@ -367,7 +367,7 @@ namespace CALTADEX.WindowsApp
                                 // A missing price gives 0.
                                 var w = sel.BackOdd != null ? (double)sel.BackOdd - 1 : 0;
                                 var l = sel.LayOdd != null ? 1d / (1d - 1d / (double)sel.LayOdd) - 1 : 0;
-                                bb = sel.BackOdd != null ? (double)sel.BackOdd : Convert.ToDouble(1.01);
+                                bb = sel.BackOdd != null ? (double)sel.BackOdd : 1.01;
 
                                 if (sel.ChartData != null && sel.ChartData.Count > 0)
                                 {
@@ -382,8 +382,8 @@ namespace CALTADEX.WindowsApp
                                 // or from 0 when there is no history yet.
                                 var AntEMA = sel.ChartData != null && sel.ChartData.Count > 0 ? sel.ChartData.Last().EMA : 0;
 
-                                var EMA12 = EMA(sel.BackOdd != null ? (double)sel.BackOdd : Convert.ToDouble(1.01), 12, AntEMA);
-                                var EMA26 = EMA(sel.BackOdd != null ? (double)sel.BackOdd : Convert.ToDouble(1.01), 26, AntEMA);
+                                var EMA12 = EMA(sel.BackOdd != null ? (double)sel.BackOdd : 1.01, 12, AntEMA);
+                                var EMA26 = EMA(sel.BackOdd != null ? (double)sel.BackOdd : 1.01, 26, AntEMA);
                                 var MACD = EMA12 - EMA26;
 
                                 var sinal = EMA(MACD, 9, sel.ChartData != null && sel.ChartData.Count > 0 ? sel.ChartData.Last().RedMACD : 0);
@@ -400,7 +400,7 @@ namespace CALTADEX.WindowsApp
                                 if (sel.ChartData != null && sel.ChartData.Count > 0)
                                 {
 
-                                    var closer = sel.BackOdd != null ? (double)sel.BackOdd : Convert.ToDouble(1.01);
+                                    var closer = sel.BackOdd != null ? (double)sel.BackOdd : 1.01;
                                     if (closer > sel.ChartData.Last().BackOdd)
                                     {
                                         UpWin = Math.Abs((sel.ChartData.Last().RSIWin * 13) + (closer - sel.ChartData.Last().BackOdd)) / 14;
@@ -435,7 +435,7 @@ namespace CALTADEX.WindowsApp
                                 // A missing lay price is stored as 1000. Volume is the increase in
                                 // total matched since the last tick, and the very first tick for a
                                 // selection records 0.
-                                sel.ChartData.Add(new ChartData((sel.BackOdd != null ? (double)sel.BackOdd : Convert.ToDouble(1.01)), (sel.LayOdd != null ? (double)sel.LayOdd : 1000), (sel.TotalMatchedChart == 0 ? 0 : sel.TotalAmountMatched - sel.TotalMatchedChart), average, upperBand, lowerBand, w, l, bb, MACD, sinal, historia, RSI, UpWin, DownLoss, ovround));
+                                sel.ChartData.Add(new ChartData((sel.BackOdd != null ? (double)sel.BackOdd : 1.01), (sel.LayOdd != null ? (double)sel.LayOdd : 1000), (sel.TotalMatchedChart == 0 ? 0 : sel.TotalAmountMatched - sel.TotalMatchedChart), average, upperBand, lowerBand, w, l, bb, MACD, sinal, historia, RSI, UpWin, DownLoss, ovround));
                                 // Must follow the add, so the next tick measures volume from this
                                 // tick's total.
                                 sel.TotalMatchedChart = sel.TotalAmountMatched;
@@ -490,7 +490,7 @@ namespace CALTADEX.WindowsApp
         {
             try
             {
-                var t = Convert.ToDouble(2) / (step + 1);
+                var t = 2d / (step + 1);
                 return (odd * t) + lastEMA * (1 - t);
             }
             catch

@@ -66,7 +66,7 @@ namespace CALTADEX.WindowsApp
 
                             // Profits within 0.05 of the first selection count as already level,
                             // so small rounding gaps do not make the market look tradeable.
-                            if (Math.Abs(firstProfit - sel.Profit) > Convert.ToDouble(0.05))
+                            if (Math.Abs(firstProfit - sel.Profit) > 0.05)
                             {
                                 hasProfitDifference = true;
                             }
@@ -110,7 +110,7 @@ namespace CALTADEX.WindowsApp
                                 if (levelStake > 0)
                                 {
                                     double tmpStake = Math.Abs(levelStake);
-                                    double backOdd = sel.BackOdd == null ? Convert.ToDouble(1.01) : Convert.ToDouble(sel.BackOdd);
+                                    double backOdd = sel.BackOdd == null ? 1.01 : Convert.ToDouble(sel.BackOdd);
                                     sel.Level = level + tmpStake * (backOdd - 1);
                                 }
                                 else
@@ -157,7 +157,7 @@ namespace CALTADEX.WindowsApp
 
                                     if (sel.HedgeProfit < minSel)
                                     {
-                                        double layOdd = sel.BackOdd == null ? Convert.ToDouble(1.01) : Convert.ToDouble(sel.BackOdd);
+                                        double layOdd = sel.BackOdd == null ? 1.01 : Convert.ToDouble(sel.BackOdd);
 
                                         // This is the stake that moves this selection to the
                                         // target minSel. Example: HedgeProfit -10, minSel 5, odds
@@ -317,8 +317,8 @@ namespace CALTADEX.WindowsApp
                     // Stakes below the minimum are placed at odds of 1000 for a back bet and 1.01
                     // for a lay bet. If the selection is already quoted at that price, the request
                     // is refused.
-                    if ((bet.Side == Side.BACK && (selection.BackOdd != null && (double)selection.BackOdd == Convert.ToDouble(1000))) ||
-                        (bet.Side == Side.LAY && (selection.LayOdd != null && (double)selection.LayOdd == Convert.ToDouble(1.01))))
+                    if ((bet.Side == Side.BACK && (selection.BackOdd != null && (double)selection.BackOdd == 1000d)) ||
+                        (bet.Side == Side.LAY && (selection.LayOdd != null && (double)selection.LayOdd == 1.01)))
                     {
                         new MessageForm(MainFormStrings.GenericErrorMsg, MainFormStrings.GenericErrorTitle).ShowDialog(this);
                         return;
@@ -389,7 +389,7 @@ namespace CALTADEX.WindowsApp
                 // Below the minimum stake, the order is sent at the minimum size and at the
                 // extreme price for its side.
                 double size = bet.Stake < minimumStake ? minimumStake : bet.Stake;
-                double price = bet.Stake < minimumStake ? bet.Side == Side.BACK ? Convert.ToDouble(1000) : Convert.ToDouble(1.01) : bet.Odd;
+                double price = bet.Stake < minimumStake ? bet.Side == Side.BACK ? 1000d : 1.01 : bet.Odd;
 
                 PlaceInstruction pi = new PlaceInstruction
                 {

@@ -351,8 +351,8 @@ namespace CALTADEX.WindowsApp.UserControls
             {
                 // When a side has no price, 1.01 and 1000 stand in for it, so the exposure sum is
                 // always computed.
-                var backOdd = selection.BackOdd != null ? (double)selection.BackOdd : Convert.ToDouble(1.01);
-                var layOdd = selection.LayOdd != null ? (double)selection.LayOdd : Convert.ToDouble(1000);
+                var backOdd = selection.BackOdd != null ? (double)selection.BackOdd : 1.01;
+                var layOdd = selection.LayOdd != null ? (double)selection.LayOdd : 1000d;
                 var exposure = 0.0;
 
                 var market = ((BaseForm) ParentForm).CurrentMarket;

@@ -1983,7 +1983,7 @@ namespace CALTADEX.WindowsApp.UserControls
 
                                 // With no back price, 1.01 is used and the confirmation form is
                                 // forced, as on a click.
-                                double odd = s.BackOdd != null ? Convert.ToDouble(s.BackOdd) : Convert.ToDouble(1.01);
+                                double odd = s.BackOdd != null ? Convert.ToDouble(s.BackOdd) : 1.01;
                                 double size = ((BaseForm)ParentForm).BetDefinition.BetStakingMode == StakingMode.PROFIT ? ((BaseForm)ParentForm).BetDefinition.CurrentStake / (odd - 1) : ((BaseForm)ParentForm).BetDefinition.CurrentStake;
 
                                 if (((BaseForm)ParentForm).BetDefinition.ConfirmBet || s.BackOdd == null)
@@ -2072,7 +2072,7 @@ namespace CALTADEX.WindowsApp.UserControls
                                 }
 
                                 // With no lay price, 1000 is used and the form is forced.
-                                double odd = s.LayOdd != null ? Convert.ToDouble(s.LayOdd) : Convert.ToDouble(1000);
+                                double odd = s.LayOdd != null ? Convert.ToDouble(s.LayOdd) : 1000d;
                                 // The lay is sized by the LIABILITY rule: liability / (odd − 1).
                                 double size = ((BaseForm)ParentForm).BetDefinition.BetStakingMode == StakingMode.LIABILITY ? ((BaseForm)ParentForm).BetDefinition.CurrentStake / (odd - 1) : ((BaseForm)ParentForm).BetDefinition.CurrentStake;
 

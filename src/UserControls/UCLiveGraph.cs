@@ -52,7 +52,7 @@ namespace CALTADEX.WindowsApp.UserControls
                         series.ChartType = SeriesChartType.Line;
                         // A runner with no back price is plotted at 1, the floor of the log Y
                         // axis, because a log axis cannot show zero.
-                        series.Points.Add(new double[] { selection.BackOdd.HasValue ? (double)selection.BackOdd.Value : Convert.ToDouble(1) });
+                        series.Points.Add(new double[] { selection.BackOdd.HasValue ? (double)selection.BackOdd.Value : 1d });
 
                         graphChart.Series.Add(series);
                     }
@@ -92,7 +92,7 @@ namespace CALTADEX.WindowsApp.UserControls
 
                     // Series are matched to runners by position, so Series[index] must have been
                     // added for Selections[index] in Render.
-                    graphChart.Series[index].Points.Add(new double[] { selection.BackOdd.HasValue ? (double)selection.BackOdd.Value : Convert.ToDouble(1) });
+                    graphChart.Series[index].Points.Add(new double[] { selection.BackOdd.HasValue ? (double)selection.BackOdd.Value : 1d });
 
                     // This is a loop, not a single removal, so that choosing a shorter range drops
                     // all the excess points on the next tick.

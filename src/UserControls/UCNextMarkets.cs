@@ -306,7 +306,7 @@ namespace CALTADEX.WindowsApp.UserControls
             {
                 Graphics g = e.Graphics;
                 {
-                    System.Drawing.Font serifFont = new System.Drawing.Font("Arial", Convert.ToSingle(9), GraphicsUnit.Point);
+                    System.Drawing.Font serifFont = new System.Drawing.Font("Arial", 9F, GraphicsUnit.Point);
 
                     g.DrawString(MainFormStrings.UpdateList, serifFont, Brushes.White, 7, 27);
 
@@ -316,7 +316,7 @@ namespace CALTADEX.WindowsApp.UserControls
             {
                 Graphics g = e.Graphics;
                 {
-                    System.Drawing.Font serifFont = new System.Drawing.Font("Arial", Convert.ToSingle(9), GraphicsUnit.Point);
+                    System.Drawing.Font serifFont = new System.Drawing.Font("Arial", 9F, GraphicsUnit.Point);
 
                     g.DrawString(MainFormStrings.EmptyList, serifFont, Brushes.White, 7, 27);
                 }

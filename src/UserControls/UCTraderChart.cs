@@ -297,7 +297,7 @@ namespace CALTADEX.WindowsApp.UserControls
 
                             // A missing back price falls back to 1.01, which puts the marker at
                             // the low end of the scale.
-                            int backOddIndex = BetfairService.GetOddIndex(selection.BackOdd ?? Convert.ToDouble(1.01));
+                            int backOddIndex = BetfairService.GetOddIndex(selection.BackOdd ?? 1.01);
                             int backOddPosition = Convert.ToInt32(10 + (controlWidth * backOddIndex) / controlMinOdd);
 
                             Panel backLine = new Panel();
@@ -314,7 +314,7 @@ namespace CALTADEX.WindowsApp.UserControls
 
                             // A missing lay price falls back to 1000, the scale's denominator,
                             // which puts the marker at the right end.
-                            int layOddIndex = BetfairService.GetOddIndex(selection.LayOdd ?? Convert.ToDouble(1000));
+                            int layOddIndex = BetfairService.GetOddIndex(selection.LayOdd ?? 1000d);
                             int layOddPosition = Convert.ToInt32(10 + (controlWidth * layOddIndex) / controlMinOdd);
 
                             Panel layLine = new Panel();
@@ -459,13 +459,13 @@ namespace CALTADEX.WindowsApp.UserControls
                                 bar.Location = new Point(left, (i * 30));
                                 bar.Size = new Size(right - left, 25);
 
-                                int backOddIndex = BetfairService.GetOddIndex(selection.BackOdd ?? Convert.ToDouble(1.01));
+                                int backOddIndex = BetfairService.GetOddIndex(selection.BackOdd ?? 1.01);
                                 int backOddPosition = Convert.ToInt32(10 + (controlWidth * backOddIndex) / controlMinOdd);
                                 Panel backLine = (Panel)this.barsPanel.Controls.Find("Back_" + selection.Id + "_" + selection.Handicap, true).FirstOrDefault();
                                 int left1 = backOddPosition >= left ? Convert.ToInt32(backOddPosition - left) : -10;
                                 backLine.Location = new Point(left1, 0);
 
-                                int layOddIndex = BetfairService.GetOddIndex(selection.LayOdd ?? Convert.ToDouble(1000));
+                                int layOddIndex = BetfairService.GetOddIndex(selection.LayOdd ?? 1000d);
                                 int layOddPosition = Convert.ToInt32(10 + (controlWidth * layOddIndex) / controlMinOdd);
                                 Panel layLine = (Panel)this.barsPanel.Controls.Find("Lay_" + selection.Id + "_" + selection.Handicap, true).FirstOrDefault();
                                 int left2 = layOddPosition >= left ? (layOddPosition > backOddPosition + 1 ? Convert.ToInt32(layOddPosition - left) : Convert.ToInt32(backOddPosition - left + 2)) : -10;
