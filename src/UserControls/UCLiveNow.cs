@@ -676,8 +676,8 @@ namespace CALTADEX.WindowsApp.UserControls
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread through System.Threading.Timer. It reads and changes
-        /// liveNow and its markets from that thread.
+        /// Runs on a thread-pool thread through System.Threading.Timer. It fetches the feed on
+        /// that thread and merges it into liveNow and its markets on the UI thread.
         /// </summary>
         private void liveScoresCallback(object state)
         {
